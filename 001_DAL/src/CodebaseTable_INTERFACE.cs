@@ -1,0 +1,13 @@
+using System.Data.OleDb;
+using System.Windows.Forms;
+using DAL;
+
+namespace DAL { 
+  /// <summary>
+  /// Empty placeholder type with no members; nothing in the shown code constructs it.
+  /// </summary>
+  public class CodebaseTable_INTERFACE {
+    public CodebaseTable_INTERFACE() {
+    }
+  }
+}
