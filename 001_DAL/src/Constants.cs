@@ -12,6 +12,12 @@ namespace DAL
         {
         }
 
+        public enum StatusType
+        {
+            ERROR = 1,
+            DEBUG = 4
+        }
+
         // for debugging
         public static bool IsDebug
         {

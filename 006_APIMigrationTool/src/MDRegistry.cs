@@ -479,7 +479,7 @@ namespace APIMigrationTool
                 // The EAPI subkey name is the trimmed member code as given, while the MEMBERCODE
                 // value below is also upper-cased, so mixed-case codes give differently cased key
                 // names.
-                RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\FTDI\MDIIDialer\ACCOUNT\EAPIAccount\" + memberCode.Trim());
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey(MDRegistryPath.REGISTRY_PATH + @"\ACCOUNT\EAPIAccount\" + memberCode.Trim());
                 rk.SetValue(@"MEMBERCODE", memberCode.Trim().ToUpper());
                 rk.SetValue(@"USERID", userID.Trim().ToUpper());
 

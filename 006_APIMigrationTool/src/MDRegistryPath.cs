@@ -14,7 +14,7 @@ namespace APIMigrationTool
         /// <summary>
         /// General
         /// </summary> 
-        public static readonly string REGISTRY_PATH = @"Software\FTDI\MDIIDialer";
+        public static readonly string REGISTRY_PATH = @"Software\CALVOLOR\MDIIDialer";
 
         /// <summary>
         /// Installation location key

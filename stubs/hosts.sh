@@ -1,0 +1,50 @@
+# Sourced by ./run, ./test and .ci/run: starts the stand-ins for what Windows gave the programs.
+# Display: Xvfb when there is no DISPLAY. Printers: cupsd with the CUPS-PDF queue PDF as default.
+# Paths: MONO_IOMAP=all lets the code's backslash paths stand. Time zones: TZDIR holds the Windows ids.
+export MONO_IOMAP=all
+HOSTS_ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
+
+start_display() {
+    if [ -z "${DISPLAY:-}" ]; then
+        export DISPLAY=:99
+        if ! xdpyinfo -display :99 >/dev/null 2>&1 && [ ! -e /tmp/.X11-unix/X99 ]; then
+            Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+            sleep 1
+        fi
+    fi
+}
+
+start_printer() {
+    if ! lpstat -r 2>/dev/null | grep -q "is running"; then
+        /usr/sbin/cupsd
+        for _ in $(seq 1 20); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done
+    fi
+    if ! lpstat -p PDF >/dev/null 2>&1; then
+        lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
+    fi
+    lpadmin -d PDF >/dev/null
+}
+
+# The seven Windows time-zone ids the code names, as links to the IANA zones.
+make_timezones() {
+    export TZDIR="${HOME}/.tzdata"
+    mkdir -p "$TZDIR"
+    cp -rsn /usr/share/zoneinfo/. "$TZDIR/" 2>/dev/null || true
+    while IFS='=' read -r id zone; do
+        ln -sfn "/usr/share/zoneinfo/$zone" "$TZDIR/$id"
+    done <<'ZONES'
+Central Standard Time=America/Chicago
+Atlantic Standard Time=America/Halifax
+Eastern Standard Time=America/New_York
+Mountain Standard Time=America/Denver
+Pacific Standard Time=America/Los_Angeles
+Alaskan Standard Time=America/Anchorage
+Hawaiian Standard Time=Pacific/Honolulu
+ZONES
+}
+
+start_hosts() {
+    start_display
+    start_printer
+    make_timezones
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using Microsoft.Win32;
+
+namespace FrontEnd.Tests
+{
+    /// <summary>
+    /// A fresh data folder and an empty Software\CALVOLOR registry tree (Mono's file registry under HOME),
+    /// with LOCATION and DATABASE\DIRECTORY pointing into the folder, as an install leaves them.
+    /// </summary>
+    public sealed class TempInstall : IDisposable
+    {
+        public const string Root = @"Software\CALVOLOR\MDIIDialer";
+        public readonly string Folder;
+        public readonly string Database;
+
+        public TempInstall()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\CALVOLOR", false);
+            Folder = Path.Combine(Path.GetTempPath(), "frontend-" + Guid.NewGuid().ToString("N"));
+            Database = Path.Combine(Folder, "DATA");
+            Directory.CreateDirectory(Database);
+            Set("", "LOCATION", Folder + @"\DATA\FTDDIR");
+            Set(@"\DATABASE", "DIRECTORY", Database);
+        }
+
+        public static void Set(string key, string name, object value)
+        {
+            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(Root + key))
+            {
+                rk.SetValue(name, value);
+            }
+        }
+
+        public static object Get(string key, string name)
+        {
+            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(Root + key))
+            {
+                return rk == null ? null : rk.GetValue(name);
+            }
+        }
+
+        /// <summary>An open connection to a table folder, as the programs build it.</summary>
+        public static OleDbConnection Open(string folder)
+        {
+            OleDbConnectionStringBuilder builder = new OleDbConnectionStringBuilder();
+            builder["Provider"] = "VFPOLEDB.1";
+            builder["Data Source"] = folder;
+            OleDbConnection connection = new OleDbConnection(builder.ConnectionString);
+            connection.Open();
+            return connection;
+        }
+
+        public OleDbConnection Open()
+        {
+            return Open(Database);
+        }
+
+        public void Dispose()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\CALVOLOR", false);
+            Directory.Delete(Folder, true);
+        }
+    }
+}
