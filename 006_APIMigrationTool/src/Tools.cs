@@ -63,7 +63,7 @@ namespace APIMigrationTool
         public static string PasswordEncrypt(string _memberpwd)
         {
             //Generate the key from a shared secret and a salt using RFC2898 key derivation function.
-            string hashedKey = "ENCRYPTION_KEY_PLACEHOLDER";
+            string hashedKey = "HASH_KEY_PLACEHOLDER";
             // The key is derived anew on each call, so encryption and decryption must use the same
             // key string and salt to agree.
             byte[] privateKeyByteArray = GetHashKey(hashedKey);
@@ -78,7 +78,7 @@ namespace APIMigrationTool
         public static string PasswordDecrypt(string _encryptedPassword)
         {
             //Generate the key from a shared secret and a salt using RFC2898 key derivation function.
-            string hashedKey = "ENCRYPTION_KEY_PLACEHOLDER";
+            string hashedKey = "HASH_KEY_PLACEHOLDER";
 
             byte[] privateKeyByteArray = GetHashKey(hashedKey);
 
@@ -155,7 +155,7 @@ namespace APIMigrationTool
             UTF8Encoding encoder = new UTF8Encoding();
 
             //Make sure the saltValue length is equal to or greater than "password's length"
-            string saltValue = @"SALT_VALUE_PLACEHOLDER_STRING";
+            string saltValue = @"SALT_KEY_PLACEHOLDER";
             byte[] saltValueBytes = encoder.GetBytes(saltValue);
 
             //Create Rfc2898DeriveBytes and get hash value                  
