@@ -240,7 +240,7 @@ namespace DAL
             // This path comes from GetMDDatabaseDirectory. The existence check in
             // MDTableExists_ABBRCODE uses GetMDAbbreviationDatabaseDirectory instead.
             string path = MDRegistry.GetMDDatabaseDirectory();
-            string mdFilePath = path + tableName + ".dbf";
+            string mdFilePath = path + tableName + ".cdx";
 
             command.Parameters.Clear();
             try

@@ -99,8 +99,8 @@ namespace DAL
         }
 
         /// <summary>
-        /// Creates FTDNOTICE with a different column layout from CreateMDTable_FTDNOTICE, opening
-        /// and closing its own connection. It returns false for an empty path or for any exception,
+        /// Creates FTDNOTICE through CreateMDTable_FTDNOTICE, opening and closing its own
+        /// connection. It returns false for an empty path or for any exception,
         /// and true otherwise, including when the connection fails to open.
         /// </summary>
         public bool CreateMDTables_FTDNOTICE(string dialerDatabasePath)
@@ -128,99 +128,7 @@ namespace DAL
                         connection.Open();
                         if (connection.State == ConnectionState.Open)
                         {
-                            sql.Append("CREATE TABLE ");
-                            sql.Append(tableName);
-                            sql.Append(" (");
-                            sql.Append("ID N(17)");
-                            sql.Append(",");
-                            sql.Append("STATUS N(2)");
-                            sql.Append(",");
-                            sql.Append("SERVICE C(3)");
-                            sql.Append(",");
-                            sql.Append("TYPE C(3)");
-                            sql.Append(",");
-                            sql.Append("MERCNUM C(11)");
-                            sql.Append(",");
-                            sql.Append("INOUT L(1)");
-                            sql.Append(",");
-                            sql.Append("RECIPIENT C(45)");
-                            sql.Append(",");
-                            sql.Append("CITY C(45)");
-                            sql.Append(",");
-                            sql.Append("RECVDATE T(8)");
-                            sql.Append(",");
-                            sql.Append("RECVDATO D(8)");
-                            sql.Append(",");
-                            sql.Append("RELATED C(11)");
-                            sql.Append(",");
-                            sql.Append("VIEWED L(1)");
-                            sql.Append(",");
-                            sql.Append("VIEWEDTIME T(8)");
-                            sql.Append(",");
-                            sql.Append("PRINTED L(1)");
-                            sql.Append(",");
-                            sql.Append("PRINTTIME T(8)");
-                            sql.Append(",");
-                            sql.Append("FLORIST C(9)");
-                            sql.Append(",");
-                            sql.Append("OTHFLORIST C(9)");
-                            sql.Append(",");
-                            sql.Append("DELVDATE D(8)");
-                            sql.Append(",");
-                            sql.Append("DIRECTID N(19)");
-                            sql.Append(",");
-                            sql.Append("CUSTID N(7)");
-                            sql.Append(",");
-                            sql.Append("REFERENCE C(25)");
-                            sql.Append(")");
-                            command.CommandText = sql.ToString();
-                            command.ExecuteNonQuery();
-
-                            // The table is opened exclusively in a fresh work area, and the INDEX
-                            // ON statements that follow act on that open table. Each tag is added
-                            // to its structural index.
-                            command.CommandText = "EXECSCRIPT([USE " + tableName + " IN SELECT(0) EXCLUSIVE])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON ID TAG ID])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON SERVICE TAG SERVICE])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON DIRECTID TAG DIRECTID])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON MERCNUM TAG MERCNUM])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON TYPE TAG TYPE])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON INOUT TAG INOUT])";
-                            command.ExecuteNonQuery();
-                            // This tag is named RECIPIENT but indexes UPPER(CITY). Anything that
-                            // seeks on this tag must pass an upper-cased city value.
-                            command.CommandText = "EXECSCRIPT([INDEX ON UPPER(CITY) TAG RECIPIENT])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON RECVDATE TAG RECVDATE])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON RECVDATO TAG RECVDATO])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON FLORIST TAG FLORIST])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON OTHFLORIST TAG OTHFLORIST])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON RELATED TAG RELATED])";
-                            command.ExecuteNonQuery();
-                            // Indexes the first 6 characters of RELATED, so rows can be matched on
-                            // that prefix alone.
-                            command.CommandText = "EXECSCRIPT([INDEX ON LEFT(RELATED,6) TAG RELATEDS])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON VIEWED TAG VIEWED])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON PRINTED TAG PRINTED])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON STATUS TAG STATUS])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON CUSTID TAG CUSTID])";
-                            command.ExecuteNonQuery();
-                            command.CommandText = "EXECSCRIPT([INDEX ON REFERENCE TAG REFERENCE])";
-                            command.ExecuteNonQuery();
+                            CreateMDTable_FTDNOTICE(connection, command);
                             connection.Close();
                         }
                     }
@@ -323,7 +231,7 @@ namespace DAL
 
         /// <summary>
         /// Rebuilds the MSGID and MSGIDIDX tags on the open connection. The file path comes from
-        /// the registry directory plus "FTDNOTICE.dbf". Failures are only logged, and the method
+        /// the registry directory plus "FTDNOTICE.cdx". Failures are only logged, and the method
         /// always returns true.
         /// </summary>
         public bool CreateMDTableIndex_FTDNOTICE(OleDbConnection connection, OleDbCommand command)
@@ -331,7 +239,7 @@ namespace DAL
             CodebaseTable_LOG log = new CodebaseTable_LOG();
             string tableName = "FTDNOTICE";
             string databaseDirectory = MDRegistry.GetMDDatabaseDirectory();
-            string tableFile = databaseDirectory + tableName + ".dbf";
+            string tableFile = databaseDirectory + tableName + ".cdx";
             command.Parameters.Clear();
 
             try

@@ -1107,7 +1107,7 @@ namespace DAL
 
         #region SelectMDTableRecord - Returns a data table object with the specified record in it
         /// <summary>
-        /// Returns MSG rows filtered by MsgID when it is greater than 0, or by Mercnum when it is
+        /// Returns MSG rows filtered by MsgID when it is greater than 0, and by Mercnum when it is
         /// non-empty. If neither is set, all rows are returned. It uses its own command on the
         /// given connection, and only clears the parameters of the caller's command.
         /// </summary>
@@ -1159,7 +1159,7 @@ namespace DAL
 
                     if (record.Mercnum != "")
                     {                        
-                        stmt.Append("WHERE `MERCNUM` =  ? ");
+                        stmt.Append(record.MsgID > 0 ? "AND `MERCNUM` =  ? " : "WHERE `MERCNUM` =  ? ");
                         cmd.Parameters.AddWithValue("MERCNUM", record.Mercnum);
                     }
 
@@ -1622,7 +1622,7 @@ namespace DAL
 
              if (record.Mercnum != "")
              {
-                 stmt.Append("WHERE `MERCNUM` =  ? ");
+                 stmt.Append(record.MsgID > 0 ? "AND `MERCNUM` =  ? " : "WHERE `MERCNUM` =  ? ");
                  cmd.Parameters.AddWithValue("MERCNUM", record.Mercnum);
              }
 

@@ -50,7 +50,7 @@ namespace DAL
             StringBuilder sb;
             sb = new StringBuilder();
             string tableName = string.Empty;
-            tableName = "MSG";
+            tableName = "MSGQ";
             try
             {
                 using (OleDbConnection conn = new OleDbConnection(result))
@@ -62,103 +62,7 @@ namespace DAL
                         // the method still returns true.
                         if (conn.State == ConnectionState.Open)
                         {
-                            // The column widths here fix the on-disk layout of MSG. ID N(17) keeps
-                            // the same width as MSGQ.ID so queued IDs can be matched against it.
-                            sb.Append("CREATE TABLE ");
-                            sb.Append(tableName);
-                            sb.Append(" (");
-                            sb.Append("ID N(17)");
-                            sb.Append(",");
-                            sb.Append("STATUS N(2)");
-                            sb.Append(",");
-                            sb.Append("SERVICE C(3)");
-                            sb.Append(",");
-                            sb.Append("TYPE C(3)");
-                            sb.Append(",");
-                            sb.Append("MERCNUM C(11)");
-                            sb.Append(",");
-                            sb.Append("INOUT L(1)");
-                            sb.Append(",");
-                            sb.Append("RECIPIENT C(45)");
-                            sb.Append(",");
-                            sb.Append("CITY C(45)");
-                            sb.Append(",");
-                            sb.Append("RECVDATE T(8)");
-                            sb.Append(",");
-                            sb.Append("RECVDATO D(8)");
-                            sb.Append(",");
-                            sb.Append("RELATED C(11)");
-                            sb.Append(",");
-                            sb.Append("VIEWED L(1)");
-                            sb.Append(",");
-                            sb.Append("VIEWEDTIME T(8)");
-                            sb.Append(",");
-                            sb.Append("PRINTED L(1)");
-                            sb.Append(",");
-                            sb.Append("PRINTTIME T(8)");
-                            sb.Append(",");
-                            sb.Append("FLORIST C(9)");
-                            sb.Append(",");
-                            sb.Append("OTHFLORIST C(9)");
-                            sb.Append(",");
-                            sb.Append("DELVDATE D(8)");
-                            sb.Append(",");
-                            sb.Append("DIRECTID N(19)");
-                            sb.Append(",");
-                            sb.Append("CUSTID N(7)");
-                            sb.Append(",");
-                            sb.Append("REFERENCE C(25)");
-                            sb.Append(")");
-                            cmd.CommandText = sb.ToString();
-                            cmd.ExecuteNonQuery();
-                            // MSG is opened exclusively in a new work area so the INDEX ON
-                            // commands that follow have a current table to work on; building an
-                            // index needs exclusive use, so this fails if any other connection has
-                            // MSG open.
-                            cmd.CommandText = "EXECSCRIPT([USE " + tableName + " IN SELECT(0) EXCLUSIVE])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON ID TAG ID])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON SERVICE TAG SERVICE])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON DIRECTID TAG DIRECTID])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON MERCNUM TAG MERCNUM])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON TYPE TAG TYPE])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON INOUT TAG INOUT])";
-                            cmd.ExecuteNonQuery();
-                            // The tag is named RECIPIENT but indexes UPPER(CITY), so seeks on this
-                            // tag match city values without regard to case. Renaming the tag
-                            // breaks any code that refers to it by name.
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON UPPER(CITY) TAG RECIPIENT])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON RECVDATE TAG RECVDATE])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON RECVDATO TAG RECVDATO])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON FLORIST TAG FLORIST])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON OTHFLORIST TAG OTHFLORIST])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON RELATED TAG RELATED])";
-                            cmd.ExecuteNonQuery();
-                            // LEFT(RELATED,6) indexes only the first six characters of RELATED, so
-                            // records sharing a prefix can be found by that prefix alone. For
-                            // example, "ABC123-0001" is indexed as "ABC123".
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON LEFT(RELATED,6) TAG RELATEDS])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON VIEWED TAG VIEWED])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON PRINTED TAG PRINTED])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON STATUS TAG STATUS])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON CUSTID TAG CUSTID])";
-                            cmd.ExecuteNonQuery();
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON REFERENCE TAG REFERENCE])";
-                            cmd.ExecuteNonQuery();
+                            CreateMDTable_MSGQ(conn, cmd);
                             conn.Close();
                         }
                     }

@@ -68,9 +68,7 @@ namespace DAL
 
             // String.
             String tableName = String.Empty;
-            // This method builds the MSG table, not PRODUCT. PRODUCT is created by
-            // CreateMDTable_PRODUCT below.
-            tableName = "MSG";
+            tableName = "PRODUCT";
 
             try
             {
@@ -82,130 +80,7 @@ namespace DAL
                         // Check connection.
                         if (conn.State == System.Data.ConnectionState.Open)
                         {
-                            // FoxPro column types: N(w) is numeric with w digits, C(w) is
-                            // fixed-width character, L is logical, T is datetime and D is date.
-                            // Character values are padded with spaces to their width.
-                            sqlStatement.Append("CREATE TABLE ");
-                            sqlStatement.Append(tableName);
-                            sqlStatement.Append(" (");
-                            sqlStatement.Append("ID N(17)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("STATUS N(2)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("SERVICE C(3)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("TYPE C(3)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("MERCNUM C(11)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("INOUT L(1)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("RECIPIENT C(45)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("CITY C(45)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("RECVDATE T(8)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("RECVDATO D(8)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("RELATED C(11)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("VIEWED L(1)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("VIEWEDTIME T(8)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("PRINTED L(1)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("PRINTTIME T(8)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("FLORIST C(9)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("OTHFLORIST C(9)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("DELVDATE D(8)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("DIRECTID N(19)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("CUSTID N(7)");
-                            sqlStatement.Append(",");
-                            sqlStatement.Append("REFERENCE C(25)");
-                            sqlStatement.Append(")");
-
-                            // Executes the CREATE TABLE. It throws if the table file already
-                            // exists, which sends control to the catch and returns false.
-                            cmd.CommandText = sqlStatement.ToString();
-                            cmd.ExecuteNonQuery();
-
-                            // Use the table exclusive.
-                            cmd.CommandText = "EXECSCRIPT([USE " + tableName + " IN SELECT(0) EXCLUSIVE])";
-                            // EXECSCRIPT runs native FoxPro commands through the provider.
-                            // SELECT(0) picks the lowest unused work area, and EXCLUSIVE opens the
-                            // table there. Every INDEX ON that follows acts on this table in the
-                            // current work area, so this step must come first.
-                            cmd.ExecuteNonQuery();
-
-                            // Create Indexes.
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON ID TAG ID])";
-                            // Each INDEX ON ... TAG adds a tag to the table's structural compound
-                            // index. Tag names must stay unique within the table.
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON SERVICE TAG SERVICE])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON DIRECTID TAG DIRECTID])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON MERCNUM TAG MERCNUM])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON TYPE TAG TYPE])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON INOUT TAG INOUT])";
-                            cmd.ExecuteNonQuery();
-
-                            // The key is UPPER(CITY), so a seek on this tag must pass an
-                            // upper-cased value to match.
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON UPPER(CITY) TAG RECIPIENT])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON RECVDATE TAG RECVDATE])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON RECVDATO TAG RECVDATO])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON FLORIST TAG FLORIST])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON OTHFLORIST TAG OTHFLORIST])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON RELATED TAG RELATED])";
-                            cmd.ExecuteNonQuery();
-
-                            // Indexes only the first six characters of RELATED. Prefix lookups can
-                            // use this tag. For example, "ABC123XYZ" is keyed as "ABC123".
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON LEFT(RELATED,6) TAG RELATEDS])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON VIEWED TAG VIEWED])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON PRINTED TAG PRINTED])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON STATUS TAG STATUS])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON CUSTID TAG CUSTID])";
-                            cmd.ExecuteNonQuery();
-
-                            cmd.CommandText = "EXECSCRIPT([INDEX ON REFERENCE TAG REFERENCE])";
-                            cmd.ExecuteNonQuery();
-
-                            // close the connection.
+                            CreateMDTable_PRODUCT(conn, cmd);
                             conn.Close();
                         }
                     }
@@ -342,14 +217,14 @@ namespace DAL
             
             // String.
             String tableName = String.Empty;
-            // The dbf path is built by plain concatenation with no separator, so the directory
+            // The cdx path is built by plain concatenation with no separator, so the directory
             // returned must already end with one.
             tableName = "PRODUCT";
 
             // Get dialer database path.
             string path = MDRegistry.GetMDDatabaseDirectory();
             // Create dbf file path string.
-            string file = path + tableName + ".dbf";
+            string file = path + tableName + ".cdx";
             // Make sure there are no parameters.
             command.Parameters.Clear();
             try
@@ -357,7 +232,7 @@ namespace DAL
                 // Check connection.
                 if (connection.State == System.Data.ConnectionState.Open)
                 {
-                    // Delete table.
+                    // Delete index.
                     if (File.Exists(file))
                     {
                         File.Delete(file);
@@ -370,13 +245,13 @@ namespace DAL
                     command.ExecuteNonQuery();
 
                     // Create Indexes.
-                    command.CommandText = "EXECSCRIPT([INDEX ON ID_TAG TAG ID])";
+                    command.CommandText = "EXECSCRIPT([INDEX ON ID TAG ID_TAG])";
                     command.ExecuteNonQuery();
 
-                    command.CommandText = "EXECSCRIPT([INDEX ON CODE_TAG TAG CODE])";
+                    command.CommandText = "EXECSCRIPT([INDEX ON CODE TAG CODE_TAG])";
                     command.ExecuteNonQuery();
 
-                    command.CommandText = "EXECSCRIPT([INDEX ON NAME_TAG TAG NAME])";
+                    command.CommandText = "EXECSCRIPT([INDEX ON NAME TAG NAME_TAG])";
                     command.ExecuteNonQuery();
 
                     // Set message.

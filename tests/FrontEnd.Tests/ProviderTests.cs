@@ -87,7 +87,7 @@ namespace FrontEnd.Tests
         }
 
         [Fact]
-        public void QueueCountIsTheTableRowCount()
+        public void QueueCountFollowsInsertAndDelete()
         {
             using (TempInstall install = new TempInstall())
             using (OleDbConnection connection = install.Open())
@@ -98,6 +98,9 @@ namespace FrontEnd.Tests
                 queue.InsertMDTableRecord_MSGQ(connection, command, 5);
                 queue.InsertMDTableRecord_MSGQ(connection, command, 6);
                 Assert.Equal(2, queue.GetMessageQueueCount(connection));
+                Assert.True(queue.DeleteMDTableRecord_MSGQ(connection, command, 5, true));
+                Assert.Equal(1, queue.GetMessageQueueCount(connection));
+                Assert.Equal(6, int.Parse(queue.SelectMDTableRecord_MSGQ(connection, command, 0).Rows[0]["ID"].ToString()));
             }
         }
 
