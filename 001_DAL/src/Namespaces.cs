@@ -1,4 +1,2 @@
-// Namespaces that other files name in 'using' lines only.
+// A namespace that CodebaseTable_MSGPRINT names in a 'using' line only.
 namespace DAL.DatatypeMethods { }
-namespace DAL.DataAccess { }
-namespace DAL.Models { }
