@@ -216,9 +216,9 @@ namespace ExpressDialer
                     RegistryKey keyGrid = keydelete.OpenSubKey(subkey);
                     if (keyGrid != null)
                     {
+                        string memberflag = "False";
                         foreach (var value in keyGrid.GetValueNames())
                         {
-                            string memberflag = "False";
                             if (value == "MEMBERCODE")
                             {
                                 txtMCode.Text = (String)keyGrid.GetValue("MEMBERCODE");

@@ -857,7 +857,7 @@ namespace ExpressDialer
                     // This line runs after the default checks above and sets the text from the
                     // registry value again. A missing value lands in the catch, which restores the
                     // default copies.
-                    this.txtCopies.Text = (String)network_key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_COPIES);
+                    this.txtCopies.Text = network_key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_COPIES).ToString();
                     this.combobPaper.Text = (String)network_key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_PAPER);
 
                 }
@@ -897,9 +897,9 @@ namespace ExpressDialer
             try
             {
                 key = Registry.CurrentUser.OpenSubKey(MDRegistryPath.REGISTRY_PATH + MDRegistryPath.REGISTRY_PRINTERS_PATH);
-                // Notification flags are stored as the string "1" for on. Any other stored value
-                // leaves the box unchecked, and a missing value throws into the empty catch.
-                this.chkIncoming.Checked = ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_INCOMINGONLYNOTIFICATION).Equals("1")) ? true : false);
+                // Notification flags are "1" for on, stored as a string or a DWORD. Any other stored
+                // value leaves the box unchecked, and a missing value throws into the empty catch.
+                this.chkIncoming.Checked = ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_INCOMINGONLYNOTIFICATION).ToString().Equals("1")) ? true : false);
                 if (key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_VISUALNOTIFICATION) != null)
                 {
                     if ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_VISUALNOTIFICATION).ToString().Equals("")))
@@ -913,7 +913,7 @@ namespace ExpressDialer
                 }
 
 
-                this.chkVisual.Checked = ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_VISUALNOTIFICATION).Equals("1")) ? true : false);
+                this.chkVisual.Checked = ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_VISUALNOTIFICATION).ToString().Equals("1")) ? true : false);
                 if (key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_AUDIBLENOTIFICATION) != null)
                 {
                     if ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_AUDIBLENOTIFICATION).ToString().Equals("")))
@@ -925,7 +925,7 @@ namespace ExpressDialer
                         this.chkAudible.Checked = Constants.DEFAULT_PRINTER_PRINTAUDIBLENOTIFY;
                     }
                 }
-                this.chkAudible.Checked = ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_AUDIBLENOTIFICATION).Equals("1")) ? true : false);
+                this.chkAudible.Checked = ((key.GetValue(MDRegistryPath.REGISTRY_PRINTERS_AUDIBLENOTIFICATION).ToString().Equals("1")) ? true : false);
 
             }
             catch (Exception er)

@@ -491,10 +491,9 @@ namespace ExpressDialer
                         chkAudible.Checked = DAL.Constants.DEFAULT_PRINTER_PRINTAUDIBLENOTIFY;
                     }
                 }
-                // Equals compares the stored object with the string "1". A DWORD value of 1 is an
-                // Int32 and does not match, so the box is unchecked. A missing value throws here
-                // and is swallowed.
-                chkAudible.Checked = sKey.GetValue(DAL.MDRegistryPath.REGISTRY_PRINTERS_AUDIBLENOTIFICATION).Equals("1") ? true : false;
+                // The stored value, a string or a DWORD, is compared as text with "1". A missing
+                // value throws here and is swallowed.
+                chkAudible.Checked = sKey.GetValue(DAL.MDRegistryPath.REGISTRY_PRINTERS_AUDIBLENOTIFICATION).ToString().Equals("1") ? true : false;
             }
             catch (System.Exception)
             {

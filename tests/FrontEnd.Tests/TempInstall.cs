@@ -1,6 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.IO;
+using System.Reflection;
 using Microsoft.Win32;
 
 namespace FrontEnd.Tests
@@ -15,12 +16,19 @@ namespace FrontEnd.Tests
         public readonly string Folder;
         public readonly string Database;
 
-        public TempInstall()
+        /// <param name="installed">run the installer stand-in on the folder (every table, the new-install registry)</param>
+        public TempInstall(bool installed = false)
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\CALVOLOR", false);
             Folder = Path.Combine(Path.GetTempPath(), "frontend-" + Guid.NewGuid().ToString("N"));
             Database = Path.Combine(Folder, "DATA");
             Directory.CreateDirectory(Database);
+            if (installed)
+            {
+                Assembly.Load("Installer").EntryPoint.Invoke(null, new object[] { new[] { Folder } });
+                Database = Path.Combine(Folder, "DATA", "FTDDIR");
+                return;
+            }
             Set("", "LOCATION", Folder + @"\DATA\FTDDIR");
             Set(@"\DATABASE", "DIRECTORY", Database);
         }
