@@ -57,7 +57,7 @@ namespace FrontEnd.Tests
 
         private static string Decrypt(object password)
         {
-            return APIMigrationTool.Tools.PasswordDecrypt(password.ToString());
+            return ExpressDialer.Tools.PasswordDecrypt(password.ToString());
         }
 
         [Fact]
