@@ -700,13 +700,13 @@ namespace ExpressDialer
             DataView dv = dt.DefaultView;
             dv.Sort = "recvdate desc";
 
-            // The index counts back from the last row of dv.Table. With 10 rows, position 1 reads
-            // Rows[9] and position 10 reads Rows[0]. The columns used are 0 message id, 4
+            // The index counts back from the last row of the view sorted newest first. With 10 rows,
+            // position 1 reads dv[9], the oldest, and position 10 reads dv[0]. The columns used are 0 message id, 4
             // direction flag, 2 type and 3 number.
-            _msgId = int.Parse(dv.Table.Rows[_totRowCount - _currentRow][0].ToString());
-            _inOut = dv.Table.Rows[_totRowCount - _currentRow][4].ToString();
-            _msgType = dv.Table.Rows[_totRowCount - _currentRow][2].ToString();
-            _mercNumber = dv.Table.Rows[_totRowCount - _currentRow][3].ToString();
+            _msgId = int.Parse(dv[_totRowCount - _currentRow][0].ToString());
+            _inOut = dv[_totRowCount - _currentRow][4].ToString();
+            _msgType = dv[_totRowCount - _currentRow][2].ToString();
+            _mercNumber = dv[_totRowCount - _currentRow][3].ToString();
 
             DAL.CodebaseTable_MSG msgData = new DAL.CodebaseTable_MSG();
             msgData.Viewed = true;
@@ -732,10 +732,10 @@ namespace ExpressDialer
                 DataView dv = dt.DefaultView;
                 dv.Sort = "recvdate desc";
 
-                _msgId = int.Parse(dv.Table.Rows[_totRowCount - _currentRow][0].ToString());
-                _inOut = dv.Table.Rows[_totRowCount - _currentRow][4].ToString();
-                _msgType = dv.Table.Rows[_totRowCount - _currentRow][2].ToString();
-                _mercNumber = dv.Table.Rows[_totRowCount - _currentRow][3].ToString();
+                _msgId = int.Parse(dv[_totRowCount - _currentRow][0].ToString());
+                _inOut = dv[_totRowCount - _currentRow][4].ToString();
+                _msgType = dv[_totRowCount - _currentRow][2].ToString();
+                _mercNumber = dv[_totRowCount - _currentRow][3].ToString();
 
                 DAL.CodebaseTable_MSG msgData = new DAL.CodebaseTable_MSG();
                 msgData.Viewed = true;

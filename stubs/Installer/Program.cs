@@ -22,7 +22,12 @@ static class Installer
         string abbreviations = Folder(root, "DATA/ABBREV");
         string notices = Folder(root, "DATA/NOTIFY");
         Folder(root, "IMAGES");
-        Folder(root, "XSL");
+        // The message stylesheets ViewX loads (002_ExpressDialer/XSL, shipped beside this program).
+        string xsl = Folder(root, "XSL");
+        foreach (string file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(Installer).Assembly.Location), "XSL")))
+        {
+            File.Copy(file, Path.Combine(xsl, Path.GetFileName(file)), true);
+        }
 
         MDRegistry.SetNewInstallRegistrySettings();
         string dialer = MDRegistryPath.REGISTRY_PATH;
