@@ -10,9 +10,9 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
     /// </summary>
     public class SoftwareUpdateConfig : LocalConfiguration
     {
-        public const string REG_KEY_VERSION = @"Software\FTDI\MDIIDialer";
-        public const string REG_KEY_ACCOUNT_SETTINGS = @"Software\FTDI\MDIIDialer\ACCOUNT";
-        public const string REG_KEY_HOST_SETTINGS = @"Software\FTDI\MDIIDialer\HOST";
+        public const string REG_KEY_VERSION = @"Software\CALVOLOR\MDIIDialer";
+        public const string REG_KEY_ACCOUNT_SETTINGS = @"Software\CALVOLOR\MDIIDialer\ACCOUNT";
+        public const string REG_KEY_HOST_SETTINGS = @"Software\CALVOLOR\MDIIDialer\HOST";
         public const string REG_KEY_ASU_SETTINGS = @"Software\FTDI\ASU";
 
         public const string REG_VALUE_ACCOUNTID = "ACCOUNTID";

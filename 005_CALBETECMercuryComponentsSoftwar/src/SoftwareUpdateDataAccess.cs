@@ -23,7 +23,7 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
     {
         #region Constants
         public const string REG_VALUE_ASU_FOLDER = "DIR_ASU";
-        public const string REG_KEY_DATABASE_SETTINGS = "Software\\FTDI\\MDIIDialer\\DATABASE";
+        public const string REG_KEY_DATABASE_SETTINGS = "Software\\CALVOLOR\\MDIIDialer\\DATABASE";
         public const string ASU_CONFIG_FILE = "asuConfig.xml";
         public const string ASU_PACKAGE_FILE = "asuPackage.xml";
         public const string ASU_SUSPEND_DATES_FILE = "asuSuspendDates.xml";
@@ -72,7 +72,7 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
             if (ASUFolder.ToString() == "")
             {
                 // Missing Required Registry Setting.
-                Log.Write(LogLevel.DEBUG, @"Registry key missing: Software\FTDI\MDIIDialer\DATABASE - DIR_ASU");
+                Log.Write(LogLevel.DEBUG, @"Registry key missing: Software\CALVOLOR\MDIIDialer\DATABASE - DIR_ASU");
                 // ASUFolder is left empty here, so the file names built by callers become bare
                 // names relative to the current working directory.
                 return;
@@ -100,10 +100,10 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
                     clientSoftwareVersion = version.ProductVersion;
                     Log.Write(LogLevel.WARN, "No client version was passed.  Defaulting to {0}!", clientSoftwareVersion);
                 }
-                RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\FTDI\MDIIDialer");
+                RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(SoftwareUpdateConfig.REG_KEY_VERSION);
                 // If this key is missing, key is null and GetValue throws. The catch below logs it
                 // and the method returns an empty dataset.
-                String mddVersion = (String)key.GetValue("Version");
+                String mddVersion = (String)key.GetValue(SoftwareUpdateConfig.REG_VALUE_VERSION);
                 Log.Write(LogLevel.DEBUG, "Mercury Direct version found in the registry is " + mddVersion);
                 GetASUFolderPath();
                 String fileName = ASUFolder.ToString() + ASU_PACKAGE_FILE.ToString();
@@ -463,6 +463,7 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
                     existingRow.STATUS_REASON_TEXT = "Package Reset by User";
                     updatesDS.AcceptChanges();
                     updatesDS.WriteXml(fileName, XmlWriteMode.WriteSchema);
+                    returnValue = 1;
                 }
             }
             catch (MercuryException me)

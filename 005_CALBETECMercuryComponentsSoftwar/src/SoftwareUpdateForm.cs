@@ -434,6 +434,8 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
 				_controller.SUClient.RefreshSuspendDates();
 			
 				aSUGetSuspendDatesForClientBindingSource.DataSource = _controller.SUClient.SuspendDates;
+				// Mono clears DataMember when DataSource changes; the sort needs the table's columns.
+				aSUGetSuspendDatesForClientBindingSource.DataMember = "GetSuspendDatesForClient";
 				aSUGetSuspendDatesForClientBindingSource.Sort 
                     = string.Format("{0} ASC", _controller.SUClient.SuspendDates.GetSuspendDatesForClient.SUSPEND_START_DATEColumn.ColumnName);
             }

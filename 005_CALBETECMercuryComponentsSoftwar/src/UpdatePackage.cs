@@ -23,10 +23,12 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
         {
             Available = 0,
             Downloaded = 1,
+            Retry = 2,
             Installed = 3,
             Error = 4,
             Unavailable = 5,
-            InstallationFailed = 6
+            InstallationFailed = 6,
+            InstallationFailure = InstallationFailed
         }
 
         public enum PackageType
@@ -34,6 +36,16 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
             SoftwareUpdate = 0,
             Directory = 1,
             Centrus = 2
+        }
+
+        /// <summary>
+        /// PackageType under the names the package tiles use.
+        /// </summary>
+        public enum UpdatePackageType
+        {
+            Critical = PackageType.SoftwareUpdate,
+            Directory = PackageType.Directory,
+            Centrus = PackageType.Centrus
         }
 
         public UpdatePackage(string name, string serverCommand, string fileName, int priority)

@@ -23,6 +23,20 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
             InstallationFailure = 6
         }
 
+        /// <summary>
+        /// SliceStatus as the int StatusID is compared with.
+        /// </summary>
+        public static class DownloadState
+        {
+            public const int Incomplete = (int)SliceStatus.Pending;
+            public const int Downloaded = (int)SliceStatus.Downloaded;
+            public const int Queued = (int)SliceStatus.Retry;
+            public const int Error = (int)SliceStatus.Error;
+            public const int UpdateCompleted = (int)SliceStatus.Installed;
+            public const int Unavailable = (int)SliceStatus.Unavailable;
+            public const int UpdateFailed = (int)SliceStatus.InstallationFailure;
+        }
+
         private int _id;
 		private	int _packageID;
         private string _externalURL;

@@ -42,6 +42,11 @@ static class Installer
         {
             machine.SetValue("version", "1.0.0.0");
         }
+        // Mono's Windows admin check is false for everyone: the update component's own switch turns it off.
+        using (RegistryKey mercury = Registry.LocalMachine.CreateSubKey(@"Software\CALVOLOR\Mercury"))
+        {
+            mercury.SetValue("ASUCheckAdmin", 0);
+        }
         // DIRECTORY last: it marks the install as done, and LogMessage writes to its LOG table.
         MDRegistry.SetKeyValue(db, "", MDRegistryPath.REGISTRY_DB_DIRECTORY, database, Registry.CurrentUser);
 
