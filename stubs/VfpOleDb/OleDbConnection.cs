@@ -1,6 +1,6 @@
 // Stand-in for the Visual FoxPro OLE DB provider (VFPOLEDB.1), which only exists on Windows.
 // Each free table <folder>/<TABLE>.dbf is a SQLite database file holding one table of that name;
-// the FoxPro SQL the code sends is translated in OleDbCommand. See shared VFP-STANDIN notes in README.
+// the FoxPro SQL the code sends is translated in OleDbCommand (README: stand-ins).
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;

@@ -29,9 +29,7 @@ namespace FrontEnd.Tests
             using (OleDbCommand command = new OleDbCommand { Connection = connection })
             {
                 DAL.CodebaseTable_CODE code = new DAL.CodebaseTable_CODE();
-                new DAL.CodebaseTable_LOG().CreateMDTable_LOG(connection, command);
-                new DAL.CodebaseTable_MSGPRINT().CreateMDTable_MSGPRINT(connection, command);
-                code.CreateMDTable_CODE(connection, command);
+                TempInstall.CodeTables(connection, command);
                 foreach (string member in codes)
                 {
                     code.InsertMDTableRecord_CODE(connection, command, new DAL.CodebaseTable_CODE { Code = member, Service = "CALBETEC", Primary = member == codes[0] });

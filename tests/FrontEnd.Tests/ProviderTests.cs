@@ -46,9 +46,7 @@ namespace FrontEnd.Tests
             using (OleDbCommand command = new OleDbCommand { Connection = connection })
             {
                 CodebaseTable_CODE code = new CodebaseTable_CODE();
-                new CodebaseTable_LOG().CreateMDTable_LOG(connection, command);
-                new CodebaseTable_MSGPRINT().CreateMDTable_MSGPRINT(connection, command);
-                code.CreateMDTable_CODE(connection, command);
+                TempInstall.CodeTables(connection, command);
                 code.InsertMDTableRecord_CODE(connection, command, new CodebaseTable_CODE { Code = "0042", Service = "CALBETEC", StoreID = 7, Active = true, Primary = true });
 
                 DataTable all = code.SelectMDTableRecord_CODE(connection, command, new CodebaseTable_CODE { Code = "" });
@@ -112,9 +110,7 @@ namespace FrontEnd.Tests
             using (OleDbCommand command = new OleDbCommand { Connection = connection })
             {
                 CodebaseTable_CODE code = new CodebaseTable_CODE();
-                new CodebaseTable_LOG().CreateMDTable_LOG(connection, command);
-                new CodebaseTable_MSGPRINT().CreateMDTable_MSGPRINT(connection, command);
-                code.CreateMDTable_CODE(connection, command);
+                TempInstall.CodeTables(connection, command);
                 code.InsertMDTableRecord_CODE(connection, command, new CodebaseTable_CODE { Code = "A1", Service = "CALBETEC" });
                 Assert.True(code.ClearMDTable_CODE(connection, command, true));
                 command.CommandType = CommandType.Text;

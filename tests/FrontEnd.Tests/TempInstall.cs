@@ -65,6 +65,14 @@ namespace FrontEnd.Tests
             return Open(Database);
         }
 
+        /// <summary>LOG, MSGPRINT and CODE (with its "default" row), as CODE's inserts need them.</summary>
+        public static void CodeTables(OleDbConnection connection, OleDbCommand command)
+        {
+            new DAL.CodebaseTable_LOG().CreateMDTable_LOG(connection, command);
+            new DAL.CodebaseTable_MSGPRINT().CreateMDTable_MSGPRINT(connection, command);
+            new DAL.CodebaseTable_CODE().CreateMDTable_CODE(connection, command);
+        }
+
         public void Dispose()
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\CALVOLOR", false);
