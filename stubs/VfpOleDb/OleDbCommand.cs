@@ -141,7 +141,8 @@ namespace System.Data.OleDb
             }
             if (Regex.IsMatch(statement, @"^RETURN\s+RECCOUNT\s*\(\s*\)$", I))
             {
-                scalar = Convert.ToInt32(Run(Connection.CurrentTable ?? string.Empty, "SELECT count(*) FROM " + Connection.CurrentTable, values, false, out result));
+                Run(Connection.CurrentTable ?? string.Empty, "SELECT count(*) FROM " + Connection.CurrentTable, values, false, out result, out scalar);
+                scalar = Convert.ToInt32(scalar);
                 return 0;
             }
             bool create = word == "CREATE";
@@ -164,13 +165,6 @@ namespace System.Data.OleDb
                 }
             }
             return Run(name, sql, values, create, out result, out scalar);
-        }
-
-        private object Run(string table, string sql, List<object> values, bool create, out DataTable result)
-        {
-            object scalar;
-            Run(table, sql, values, create, out result, out scalar);
-            return scalar;
         }
 
         private int Run(string table, string sql, List<object> values, bool create, out DataTable result, out object scalar)
