@@ -8,7 +8,7 @@ start_display() {
     if [ -z "${DISPLAY:-}" ]; then
         export DISPLAY=:99
         # A lock or socket left by a server that is gone does not count; Xvfb writes 99 to fd 3 once it is ready.
-        if ! kill -0 "$(tr -d ' ' </tmp/.X99-lock 2>/dev/null)" 2>/dev/null; then
+        if [ "$(cat "/proc/$(tr -d ' ' </tmp/.X99-lock 2>/dev/null)/comm" 2>/dev/null)" != Xvfb ]; then
             local ready; ready="$(mktemp)"
             Xvfb :99 -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$ready" >/dev/null 2>&1 &
             for _ in $(seq 1 50); do [ -s "$ready" ] && break; sleep 0.2; done
