@@ -1,10 +1,12 @@
 // Stand-in for the update web service (ApplicationSoftwareUpdates.asmx): UpdateServer.exe <package folder> [port].
 // Serves on 127.0.0.1 the SOAP 1.1 operation GetAvaliableUpdates (namespace http://tempuri.org/), answering with the
-// packages of the folder: each file is one package (named after the file, installed by running it: "sh <file>" for
-// a .sh file), with its real size (KB) and CRC-32 and a download URL this server serves (/files/<file>).
+// one package on offer, as the client keeps one: the folder's first file by name (none when the folder is empty),
+// named after the file, installed by running it ("sh <file>" for a .sh file), with its real size (KB) and CRC-32 and
+// a download URL this server serves (/files/<file>). To offer the next package, put it in the folder in its place.
 // On start it points the client at itself: HKCU Software\FTDI\ASU\ASUSERVICE = its URL.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
@@ -69,11 +71,13 @@ static class UpdateServer
         }
     }
 
-    /// <summary>The folder's files as the package table the client stores.</summary>
+    /// <summary>The folder's first file by name as the package table the client stores.</summary>
     static ASUGetAvailableUpdatesDataset Packages(string folder, string prefix)
     {
         ASUGetAvailableUpdatesDataset packages = new ASUGetAvailableUpdatesDataset();
-        foreach (string file in Directory.GetFiles(folder))
+        string[] files = Directory.GetFiles(folder);
+        Array.Sort(files, StringComparer.Ordinal);
+        foreach (string file in files.Take(1))
         {
             byte[] content = File.ReadAllBytes(file);
             string name = Path.GetFileName(file);
