@@ -7,8 +7,9 @@ HOSTS_ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 start_display() {
     if [ -z "${DISPLAY:-}" ]; then
         export DISPLAY=:99
-        # A lock or socket left by a server that is gone does not count; Xvfb writes 99 to fd 3 once it is ready.
-        if [ "$(cat "/proc/$(tr -d ' ' </tmp/.X99-lock 2>/dev/null)/comm" 2>/dev/null)" != Xvfb ]; then
+        # Only a running Xvfb on :99 counts (one started with -displayfd writes no lock; a stale socket or lock may
+        # be left by a server that is gone); Xvfb writes 99 to fd 3 once it is ready.
+        if ! pgrep -f 'Xvfb :99( |$)' >/dev/null; then
             local ready; ready="$(mktemp)"
             Xvfb :99 -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$ready" >/dev/null 2>&1 &
             for _ in $(seq 1 50); do [ -s "$ready" ] && break; sleep 0.2; done
