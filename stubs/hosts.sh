@@ -2,7 +2,6 @@
 # Display: Xvfb when there is no DISPLAY. Printers: cupsd with the CUPS-PDF queue PDF as default.
 # Paths: MONO_IOMAP=all lets the code's backslash paths stand. Time zones: TZDIR holds the Windows ids.
 export MONO_IOMAP=all
-HOSTS_ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 
 start_display() {
     if [ -z "${DISPLAY:-}" ]; then
