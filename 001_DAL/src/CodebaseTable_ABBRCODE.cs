@@ -468,6 +468,7 @@ namespace DAL
             OleDbCommand sqlStatementCommand = new OleDbCommand();
             sqlStatementCommand.Connection = connection;
             sqlStatementCommand.Parameters.Clear();
+            OleDbDataReader codebaseReader = null;
 
             try
             {
@@ -503,7 +504,7 @@ namespace DAL
                                                  CodebaseTable_LOG.Message);
                 }
 
-                OleDbDataReader codebaseReader
+                codebaseReader
                                = sqlStatementCommand.ExecuteReader();
 
                 // When the reader has no rows, Load is skipped and an empty DataTable with no
@@ -514,6 +515,7 @@ namespace DAL
                     codebaseDataTable.Load(codebaseReader);
                 }
 
+                codebaseReader.Close();
                 codebaseReader = null;
             }
             catch (Exception ex)
@@ -530,6 +532,10 @@ namespace DAL
             {
                 sb = null;
                 CodebaseTable_LOG = null;
+                if (codebaseReader != null)
+                {
+                    codebaseReader.Close();
+                }
                 sqlStatementCommand = null;
             }
             return codebaseDataTable;
