@@ -337,8 +337,8 @@ namespace DAL
                     string myScript = "SET EXCLUSIVE ON\r\n                               DELETE FROM CODE where code <>  'default'\r\n                                PACK";
 
                     // The script is sent as a parameter to the ExecScript stored procedure rather
-                    // than inlined in the command text. CommandType stays StoredProcedure on the
-                    // shared command after this method returns.
+                    // than inlined in the command text. The shared command is set back to Text
+                    // before this method returns.
                     command.CommandType = CommandType.StoredProcedure;
                     command.CommandText = "ExecScript";
                     command.Parameters.Add("myScript", OleDbType.Char).Value = myScript;
@@ -385,6 +385,7 @@ namespace DAL
             }
             finally
             {
+                command.CommandType = CommandType.Text;
                 ct = null;
             }
             return true;
@@ -677,6 +678,7 @@ namespace DAL
             OleDbCommand cmd = new OleDbCommand();
             cmd.Connection = connection;
             cmd.Parameters.Clear();
+            OleDbDataReader rdr = null;
             try
             {
                 TableName = "CODE";
@@ -716,7 +718,7 @@ namespace DAL
                     mtd = null;
                 }
 
-                OleDbDataReader rdr = cmd.ExecuteReader();
+                rdr = cmd.ExecuteReader();
 
                 // When no row matches, the returned table has no columns as well as no rows.
                 // Callers must not index columns by name without checking Rows.Count.
@@ -725,7 +727,8 @@ namespace DAL
                     dt.Load(rdr);
 
                 }
-                // The reader is not closed here, only released to the collector.
+                // The reader is closed here, and in the finally block if loading throws.
+                rdr.Close();
                 rdr = null;
             }
 
@@ -741,6 +744,10 @@ namespace DAL
             finally
             {
                 SQL = null;
+                if (rdr != null)
+                {
+                    rdr.Close();
+                }
                 ct = null;
                 cmd = null;
             }
@@ -769,6 +776,7 @@ namespace DAL
 
                     cmd.Parameters.Clear();
                     cmd.CommandText = "EXECSCRIPT([PACK])";
+                    cmd.ExecuteNonQuery();
                 }
                 else
                 {
