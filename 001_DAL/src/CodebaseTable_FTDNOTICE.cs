@@ -289,12 +289,14 @@ namespace DAL
         /// Writes one message as one row per chunk of MsgDetail. The chunks share MsgID and are
         /// numbered from 0 in MSGIDIDX. All other columns repeat on every row. An empty MsgDetail
         /// produces no chunks, so no row is written. A null MsgDetail throws, and that exception is
-        /// caught and logged. The method always returns true.
+        /// caught and logged. When an exception is caught, the rows already written for this MsgID
+        /// are deleted and the method returns false; otherwise it returns true.
         /// </summary>
         public bool InsertMDTableRecord_FTDNOTICE(OleDbConnection connection, OleDbCommand command, CodebaseTable_FTDNOTICE record)
         {
             CodebaseTable_LOG log = new CodebaseTable_LOG();
             StringBuilder sql = new StringBuilder();
+            int insertedRows = 0;
             command.Parameters.Clear();
 
             try
@@ -363,6 +365,7 @@ namespace DAL
                         }
 
                         command.ExecuteNonQuery();
+                        insertedRows++;
                         // Parameters are cleared after each row so the next chunk binds a fresh
                         // set of 11 in the same order.
                         command.Parameters.Clear();
@@ -382,6 +385,11 @@ namespace DAL
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
                 log.LogMessage(log.Source, "", 1, log.Message);
+                if (insertedRows > 0)
+                {
+                    DeleteMDTableRecord_FTDNOTICE(connection, command, record.MsgID, false);
+                }
+                return false;
             }
 
             return true;
@@ -564,6 +572,7 @@ namespace DAL
                 {
                     table.Load(reader);
                 }
+                reader.Close();
             }
             catch (Exception ex)
             {
