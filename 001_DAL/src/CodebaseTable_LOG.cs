@@ -341,9 +341,16 @@ namespace DAL
             cmdSelect.CommandText = stb.ToString();
             
             OleDbDataReader odr = cmdSelect.ExecuteReader();
-            // Load runs only when rows exist, so an empty LOG gives a DataTable with no columns.
-            if (odr.HasRows)
-                _dt.Load(odr);
+            try
+            {
+                // Load runs only when rows exist, so an empty LOG gives a DataTable with no columns.
+                if (odr.HasRows)
+                    _dt.Load(odr);
+            }
+            finally
+            {
+                odr.Close();
+            }
 
             odr = null;
         }
