@@ -736,7 +736,7 @@ namespace DAL
                 if (connection.State == ConnectionState.Open)
                 {
                     // This mirrors PopulateMDTable_MSGPRINT with memberCode in place of "default".
-                    // The same 15 types and the same CHANGABLE flags are used, so keep the two
+                    // The same 16 types and the same CHANGABLE flags are used, so keep the two
                     // lists in step. Nothing checks for existing rows, so calling this twice for
                     // one member creates duplicates.
                     sbSql.Append("Insert into MSGPRINT ( ");
@@ -1042,6 +1042,54 @@ namespace DAL
                     command.Parameters.AddWithValue("TYPE", "SUS");
                     command.Parameters.AddWithValue("AUTOPRINT", true);
                     command.Parameters.AddWithValue("CHANGABLE", true);
+                    command.Parameters.AddWithValue("PRINTER", Constants.DEFAULT_PRINTER);
+                    if (Constants.IsDebug)
+                    {
+                        string debugInfo = command.Parameters.Cast<OleDbParameter>()
+                            .Where(p => p != null)
+                            .Where(p => p.Value != null)
+                            .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
+                            .Aggregate(command.CommandText, (current, parameter) => current + parameter);
+
+                        TableLog.Message = debugInfo;
+                        MethodBase methodInfo = MethodBase.GetCurrentMethod();
+                        TableLog.Source = methodInfo.Name;
+
+                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        methodInfo = null;
+                    }
+                    command.ExecuteNonQuery();
+
+                    command.Parameters.Clear();
+                    command.CommandText = sbSql.ToString();
+                    command.Parameters.AddWithValue("CODE", memberCode);
+                    command.Parameters.AddWithValue("TYPE", "TEL");
+                    command.Parameters.AddWithValue("AUTOPRINT", true);
+                    command.Parameters.AddWithValue("CHANGABLE", false);
+                    command.Parameters.AddWithValue("PRINTER", Constants.DEFAULT_PRINTER);
+                    if (Constants.IsDebug)
+                    {
+                        string debugInfo = command.Parameters.Cast<OleDbParameter>()
+                            .Where(p => p != null)
+                            .Where(p => p.Value != null)
+                            .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
+                            .Aggregate(command.CommandText, (current, parameter) => current + parameter);
+
+                        TableLog.Message = debugInfo;
+                        MethodBase methodInfo = MethodBase.GetCurrentMethod();
+                        TableLog.Source = methodInfo.Name;
+
+                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        methodInfo = null;
+                    }
+                    command.ExecuteNonQuery();
+
+                    command.Parameters.Clear();
+                    command.CommandText = sbSql.ToString();
+                    command.Parameters.AddWithValue("CODE", memberCode);
+                    command.Parameters.AddWithValue("TYPE", "VNS");
+                    command.Parameters.AddWithValue("AUTOPRINT", true);
+                    command.Parameters.AddWithValue("CHANGABLE", false);
                     command.Parameters.AddWithValue("PRINTER", Constants.DEFAULT_PRINTER);
                     if (Constants.IsDebug)
                     {
@@ -1371,6 +1419,7 @@ namespace DAL
                     dtTable.Load(oReader);
                 }
 
+                oReader.Close();
                 oReader = null;
             }
             catch (Exception oEx)
@@ -1461,8 +1510,8 @@ namespace DAL
                 }
 
                 // Only HasRows is read, so the select list and the reader contents are never used.
-                // The reader is not closed, which can leave the table in use on the shared
-                // connection.
+                // The reader is closed after HasRows is read, so the table is not left in use on
+                // the shared connection.
                 OleDbDataReader oReader = oSelectCommand.ExecuteReader();
 
                 if (oReader.HasRows)
@@ -1470,6 +1519,7 @@ namespace DAL
                     bExists = true;
                 }
 
+                oReader.Close();
                 oReader = null;
             }
             catch (Exception oEx)

@@ -234,7 +234,7 @@ namespace FrontEnd.Tests
                     Tab(form, "tabMessage");
                     Ui.Get<ComboBox>(form, "combobCode").SelectedItem = "11-2222AA";
                     DataGridView grid = Ui.Get<DataGridView>(form, "grdvMessage");
-                    Assert.Equal(14, grid.Rows.Count);
+                    Assert.Equal(16, grid.Rows.Count);
                     Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Contains(r.Cells[1].Value.ToString(), new[] { "Yes", "No", "Always" }));
                     Ui.Get<ComboBox>(form, "combbSet").SelectedItem = "PDF";
                     Ui.Click(form, "btnSet");
@@ -244,7 +244,7 @@ namespace FrontEnd.Tests
                 using (OleDbCommand command = new OleDbCommand { Connection = connection })
                 {
                     DataTable rows = new CodebaseTable_MSGPRINT().SelectMDTableRecord_MSGPRINT(connection, command, "11-2222AA");
-                    Assert.Equal(14, rows.Rows.Count);
+                    Assert.Equal(16, rows.Rows.Count);
                     Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("PDF", r["PRINTER"]));
                 }
             }
