@@ -878,7 +878,8 @@ namespace DAL
 				}
 
 				// Create a DataReader and get records.
-				OleDbDataReader dataReader = pOleDbCommand.ExecuteReader();
+				using (OleDbDataReader dataReader = pOleDbCommand.ExecuteReader())
+				{
 				// When nothing matches, Load is skipped and the returned DataTable has no columns
 				// as well as no rows, so callers must check Rows.Count before reading ABBR, NAME
 				// or TYPE.
@@ -886,6 +887,7 @@ namespace DAL
 				{
 					// Load the data.
 					pDataTable.Load(dataReader);
+				}
 				}
 
 
@@ -985,13 +987,15 @@ namespace DAL
 				}
 
 				// Create a DataReader and get records.
-				OleDbDataReader dataReader = pOleDbCommand.ExecuteReader();
+				using (OleDbDataReader dataReader = pOleDbCommand.ExecuteReader())
+				{
 				// No matching rows leaves the DataTable with no columns, the same as in the lookup
 				// by abbreviation.
 				if (dataReader.HasRows)
 				{
 					// Load the data.
 					pDataTable.Load(dataReader);
+				}
 				}
 
 
