@@ -283,6 +283,7 @@ namespace DAL
                 logObj.Source = m.Name;
                 logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
                 m = null;
+                return false;
             }
             finally
             {
@@ -444,6 +445,7 @@ namespace DAL
                tempTable.Load(reader);
 
                       }
+                     reader.Close();
                      reader = null;
             }
             catch (Exception ex)
@@ -521,8 +523,8 @@ namespace DAL
             return true;
         }
         /// <summary>
-        /// Inserts on a dedicated connection built from the registry's DIRECTORY value. Each chunk
-        /// is committed in its own transaction, so a failure leaves the earlier chunks stored. On
+        /// Inserts on a dedicated connection built from the registry's DIRECTORY value. All chunks
+        /// are committed in one transaction, so a failure leaves none of them stored. On
         /// failure, the matching row is removed through CodebaseTable_MSG using this same MSGXML
         /// connection, and then an ArgumentException is thrown instead of returning.
         /// </summary>
@@ -576,10 +578,12 @@ namespace DAL
                     OleDbCommand temp_command = new OleDbCommand();
                     temp_command.Connection = connection;
 
-                     // A new transaction begins for every chunk and is committed right after that
-                     // one insert. The transaction therefore covers a single row, not the whole
-                     // message.
-                     t = connection.BeginTransaction(IsolationLevel.ReadCommitted); 
+                     // One transaction begins with the first chunk and is committed after the
+                     // last insert, so it covers the whole message.
+                     if (t == null)
+                     {
+                         t = connection.BeginTransaction(IsolationLevel.ReadCommitted);
+                     }
                      temp_command.Transaction = t;
 
                     temp_command.CommandText = sqlString.ToString();
@@ -603,7 +607,10 @@ namespace DAL
                         logObj = null;
                     }
                     temp_command.ExecuteNonQuery();
-                    t.Commit();
+                    if (index == result.Count - 1)
+                    {
+                        t.Commit();
+                    }
                     temp_command.Parameters.Clear();
                     temp_command = null;
                 }
@@ -743,6 +750,7 @@ namespace DAL
                     tempTable.Load(reader);
 
                 }
+                reader.Close();
                 reader = null;
             }
             catch (Exception ex)
