@@ -482,6 +482,7 @@ namespace DAL
                     mdData.Load(reader);
                 }
 
+                reader.Close();
                 reader = null;
 
             }
