@@ -760,6 +760,7 @@ namespace DAL
                 {
                     returnTable.Load(returnReader);
                 }
+                returnReader.Close();
                 returnReader = null;
             }
             catch (Exception ex)
@@ -770,6 +771,7 @@ namespace DAL
             }
             finally
             {
+                selectCommand.Dispose();
                 selectCommand = null;
                 Query = null;
                 CodebaseTableLog = null;
