@@ -549,10 +549,12 @@ namespace DAL
                 rkTemp.Close();
             }
 
-            // oValue is dereferenced without a null check, so a missing key or a missing
-            // REGISTRY_LOCATION value throws NullReferenceException here, unlike
-            // GetMDRunningDirectory, which returns an empty string. Example: "C:\App\DATA\FTDDIR"
+            // A missing key or a missing REGISTRY_LOCATION value returns an empty string, as
+            // GetMDRunningDirectory does. Example: "C:\App\DATA\FTDDIR"
             // becomes "C:\App\IMAGES\".
+            if( oValue == null ) {
+                return string.Empty;
+            }
             return oValue.ToString().Replace( "\\DATA\\FTDDIR", "" ) + "\\IMAGES\\";
         }
 
@@ -571,8 +573,11 @@ namespace DAL
             if( rkTemp != null ) {
                 rkTemp.Close();
             }
-            // oValue is dereferenced without a null check, so a missing key or value throws
-            // NullReferenceException. Example: "C:\App\DATA\FTDDIR" becomes "C:\App\XSL\".
+            // A missing key or value returns an empty string. Example: "C:\App\DATA\FTDDIR"
+            // becomes "C:\App\XSL\".
+            if( oValue == null ) {
+                return string.Empty;
+            }
             return oValue.ToString().Replace( "\\DATA\\FTDDIR", "" ) + "\\XSL\\";
         }
 
