@@ -122,7 +122,7 @@ namespace ExpressDialer
             string blackoutBegin = string.Empty;
             // A three-digit value such as 305 is left-padded to "0305" so BLACKOUTBEGIN is always
             // four characters.
-            if (Convert.ToString(begin).Length < 4 && Convert.ToString(begin).Length == 3)
+            if (Convert.ToString(begin).Length < 4)
             {
                 blackoutBegin = begin.ToString().PadLeft(4, '0');
             }
@@ -132,8 +132,8 @@ namespace ExpressDialer
                 blackoutBegin = Convert.ToString(begin);
             }
 
-            // Values of one or two digits (a time before 1:00 AM, e.g. 12:30 AM gives 30) match
-            // neither branch and fall back to "0000", so the minutes are dropped.
+            // Values of one or two digits (a time before 1:00 AM, e.g. 12:30 AM gives 30) are
+            // padded the same way, e.g. to "0030".
             if (blackoutBegin == string.Empty)
             {
                 blackoutBegin = "0000";
@@ -175,9 +175,9 @@ namespace ExpressDialer
             int end = minE + (100 * hourE);
 
             string blackoutEnd = string.Empty;
-            // A three-digit end such as 300 is padded to "0300". Shorter values fall through to
-            // "0000" below.
-            if (Convert.ToString(end).Length < 4 && Convert.ToString(end).Length == 3)
+            // A three-digit end such as 300 is padded to "0300". Shorter values are padded the
+            // same way.
+            if (Convert.ToString(end).Length < 4)
             {
                 blackoutEnd = end.ToString().PadLeft(4, '0');
             }

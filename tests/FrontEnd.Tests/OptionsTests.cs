@@ -145,6 +145,21 @@ namespace FrontEnd.Tests
                 Assert.Equal(7, TempInstall.Get(@"\HOST", "POLLTIME"));
                 Assert.Equal("Pacific", TempInstall.Get(@"\HOST", "TIMEZONE"));
                 Assert.Equal("2100", TempInstall.Get(@"\HOST", "BLACKOUTBEGIN"));
+
+                // A blackout within the first hour after midnight keeps its minutes.
+                using (Options form = Open())
+                {
+                    Tab(form, "tabHosts");
+                    Text(form, "txtBeginHour", "12");
+                    Text(form, "txtBeginMin", "30");
+                    Ui.Get<RadioButton>(form, "radBeginAM").Checked = true;
+                    Text(form, "txtEndHour", "12");
+                    Text(form, "txtEndMin", "45");
+                    Ui.Get<RadioButton>(form, "radEndAM").Checked = true;
+                    Ui.Click(form, "btnApplyG");
+                }
+                Assert.Equal("0030", TempInstall.Get(@"\HOST", "BLACKOUTBEGIN"));
+                Assert.Equal("0045", TempInstall.Get(@"\HOST", "BLACKOUTEND"));
             }
         }
 
