@@ -782,12 +782,14 @@ namespace ExpressDialer
 
                     for (int i = 0; i < grdvMember.Rows.Count - 0; i++)
                     {
+                        try
+                        {
                         CodebaseTable_CODE code = new CodebaseTable_CODE();
                         code.Code = grdvMember.Rows[i].Cells[0].Value.ToString().Trim().ToUpper();
                         code.Service = "CALBETEC";
                         code.Active = true;
                         // Convert.ToBoolean accepts only "True" or "False" in any case. Any other
-                        // text throws, and the catch below then skips the remaining rows.
+                        // text throws, and that row is reported and skipped.
                         Boolean def = Convert.ToBoolean(grdvMember.Rows[i].Cells[4].Value.ToString().Trim());
                         code.Primary = def;
 
@@ -811,6 +813,11 @@ namespace ExpressDialer
                                 }
                             }
 
+                        }
+                        }
+                        catch (Exception rowErr)
+                        {
+                            MessageBox.Show("Member code in row " + (i + 1) + " could not be saved: " + rowErr.Message);
                         }
 
                        
