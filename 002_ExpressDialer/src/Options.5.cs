@@ -393,7 +393,7 @@ namespace ExpressDialer
 
             Microsoft.Win32.RegistryKey mRegistryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(MDRegistryPath.REGISTRY_PATH + MDRegistryPath.REGISTRY_ACCOUNT_PATH);
 
-            if (mRegistryKey.GetValue("ACCOUNTID").ToString().Length > 0)
+            if (mRegistryKey != null && mRegistryKey.GetValue("ACCOUNTID") != null && mRegistryKey.GetValue("ACCOUNTID").ToString().Length > 0)
             {
                 mRegistryKey.Close();
                 return true;
@@ -401,6 +401,8 @@ namespace ExpressDialer
 
             Microsoft.Win32.RegistryKey regKey =
             Microsoft.Win32.Registry.CurrentUser.OpenSubKey(MDRegistryPath.REGISTRY_PATH + MDRegistryPath.REGISTRY_ACCOUNT_EAPIPATH);
+            if (regKey == null)
+                return result;
 
             foreach (string s in regKey.GetSubKeyNames())
             {
@@ -562,7 +564,8 @@ namespace ExpressDialer
             // tab; values from 30 to 999 are accepted.
             if (txtTimeout.Text.Trim().Length > 0)
             {
-                if (Convert.ToInt32(txtTimeout.Text) < 30 || Convert.ToInt32(txtTimeout.Text) > 999)
+                int timeout;
+                if (!int.TryParse(txtTimeout.Text, out timeout) || timeout < 30 || timeout > 999)
                 {
                     string timespan = "Please enter minutes between 30 and 999";
                     errorHour.SetError(txtTimeout, timespan);
@@ -589,7 +592,8 @@ namespace ExpressDialer
             // Time delay accepts 5 to 60 inclusive; an empty box passes this check.
             if (txtTimeDelay.Text.Length > 0)
             {
-                if (Convert.ToInt32(txtTimeDelay.Text) < 5 || Convert.ToInt32(txtTimeDelay.Text) > 60)
+                int delay;
+                if (!int.TryParse(txtTimeDelay.Text, out delay) || delay < 5 || delay > 60)
                 {
                     string timespan = "Please enter minutes between 5 and 60";
                     errorHour.SetError(txtTimeDelay, timespan);
@@ -607,7 +611,8 @@ namespace ExpressDialer
             // Message count accepts 1 to 9999 inclusive; an empty box passes this check.
             if (txtMessageCount.Text.Length > 0)
             {
-                if (Convert.ToInt32(txtMessageCount.Text) < 1 || Convert.ToInt32(txtMessageCount.Text) > 9999)
+                int count;
+                if (!int.TryParse(txtMessageCount.Text, out count) || count < 1 || count > 9999)
                 {
                     string msg = "Please enter between 1 and 9999";
                     errorHour.SetError(txtMessageCount, msg);
@@ -625,7 +630,8 @@ namespace ExpressDialer
             if (txtMaxRow.Text.Length > 0)
             {
                 // Values up to and including 500 pass, and there is no lower limit here.
-                if (Convert.ToInt32(txtMaxRow.Text) > 500)
+                int maxRow;
+                if (!int.TryParse(txtMaxRow.Text, out maxRow) || maxRow > 500)
                 {
                     string msg = "Please enter below 500";
                     errorHour.SetError(txtMaxRow, msg);
@@ -643,7 +649,8 @@ namespace ExpressDialer
             if(txtMonitor.Text.Length > 0)
             {
                 // Monitor port accepts 1 to 32767 inclusive; an empty box passes this check.
-                if (Convert.ToInt32(txtMonitor.Text) < 1 || Convert.ToInt32(txtMonitor.Text) > 32767)
+                int port;
+                if (!int.TryParse(txtMonitor.Text, out port) || port < 1 || port > 32767)
                 {
                     string msg = "Please enter between 1 and 32767";
                     errorHour.SetError(txtMonitor, msg);
