@@ -273,6 +273,10 @@ namespace ExpressDialer
         /// </summary>
         private void grdvMember_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (grdvMember.SelectedRows.Count == 0)
+            {
+                return;
+            }
             txtMemberCode.Text = Convert.ToString((grdvMember.SelectedRows[0]).Cells[0].Value);
             txtEAPIUserId.Text = Convert.ToString((grdvMember.SelectedRows[0]).Cells[1].Value);
             txtEAPIPassword.Text = Convert.ToString((grdvMember.SelectedRows[0]).Cells[2].Value);
