@@ -608,9 +608,10 @@ namespace ExpressDialer
             int nMAXRECORDS;
 
 
-            // This is outside the try. A missing grid key makes sKey null, and the
-            // NullReferenceException goes up to the caller.
+            // This is outside the try. A missing grid key makes sKey null, and the grid
+            // controls then keep their current state.
             RegistryKey sKey = Registry.CurrentUser.OpenSubKey(path);
+            if (sKey == null) return;
             // A missing MAXRECORDS value reads as 0 and is shown as "0".
             nMAXRECORDS = System.Convert.ToInt32(sKey.GetValue("MAXRECORDS"));
             txtMaxRow.Text = System.Convert.ToString(nMAXRECORDS);
