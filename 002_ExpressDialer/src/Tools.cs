@@ -259,6 +259,10 @@ namespace ExpressDialer
         {
             List<MNAPI> accList = new List<MNAPI>();
             RegistryKey regKey1 = Registry.CurrentUser.OpenSubKey(MDRegistryPath.REGISTRY_PATH + MDRegistryPath.REGISTRY_ACCOUNT_EAPIPATH);
+            if (regKey1 == null)
+            {
+                return accList;
+            }
             int count = 0;
 
             foreach (string SubKeyName in regKey1.GetSubKeyNames())
