@@ -157,7 +157,11 @@ namespace EnclosureCard
         }
         catch (Exception ex)
         {
+            rectTop.StrokeThickness = 1d;
+            rectCenter.StrokeThickness = 1d;
+            rectbottom.StrokeThickness = 1d;
             WriteDialerLog("Error parsing Printername:" + ex.ToString());
+            return;
         }
 
         // If capability reading fails, the map stays empty and no tray is forced.
@@ -639,12 +643,17 @@ namespace EnclosureCard
             originalText = Encoding.Default.GetString(ms.ToArray());
         }
         string sSearchedString = string.Empty;
-        string text = "\\" + fixed_substr + " ";
+        // A typed backslash is written as a doubled backslash in the RTF markup.
+        string text = "\\\\" + fixed_substr + " ";
         // The round-trip through ASCII turns any non-ASCII character in the code into '?'.
         byte[] bytes = Encoding.ASCII.GetBytes(text);
         sSearchedString = Encoding.Default.GetString(bytes);
-        // Replace swaps every occurrence in the markup, not only the one just typed.
-        originalText = originalText.Replace(sSearchedString, " " + sValue);
+        // Only the last occurrence, the one just typed, is swapped.
+        int iFound = originalText.LastIndexOf(sSearchedString, StringComparison.Ordinal);
+        if (iFound >= 0)
+        {
+            originalText = originalText.Remove(iFound, sSearchedString.Length).Insert(iFound, " " + sValue);
+        }
         MemoryStream stream = new MemoryStream(Encoding.Default.GetBytes(originalText));
         rtbRecipient.SelectAll();
         rtbRecipient.Selection.Load(stream, DataFormats.Rtf);
@@ -697,7 +706,15 @@ namespace EnclosureCard
         String con1 = connStr.ConnectionString;
         using (OleDbConnection dBConnection = new OleDbConnection(con1))
         {
-            dBConnection.Open();     //Open Connection with DBF file.
+            try
+            {
+                dBConnection.Open();     //Open Connection with DBF file.
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("No Abbreviation code DBF could be found, " + ConfigurationManager.AppSettings["SUPPORTMESSAGE"], "Mercury Direct");
+                return;
+            }
             if (dBConnection.State == System.Data.ConnectionState.Open)
             {
                 if (!string.IsNullOrEmpty(MDTable.ABBREVIATION_TABLE))
@@ -901,6 +918,7 @@ namespace EnclosureCard
         else// if nothing is selected, so changed to: select all
         {
             rtbRecipient.SelectAll();
+            rtbRecipient.Selection.ClearAllProperties();
 
             rtbRecipient.Selection.ApplyPropertyValue(System.Windows.Controls.RichTextBox.FontSizeProperty, fontDialog1.Font.Size.ToString());
             rtbRecipient.Selection.ApplyPropertyValue(System.Windows.Controls.RichTextBox.FontFamilyProperty, (FontFamily)new FontFamilyConverter().ConvertFromString(fontDialog1.Font.Name));
