@@ -39,9 +39,8 @@ class registry
 
     public static void SetKeyValue(string parentkey, string subkey, string valuekey, string value, Microsoft.Win32.RegistryKey rk)
     {
-        // Backslashes are stripped from the parent path, so a nested path like "A\\B" is opened as
-        // the single key "AB".
-        Microsoft.Win32.RegistryKey key = rk.OpenSubKey(parentkey.Replace("\\", ""), true);
+        // The parent path is opened as given, so a nested path like "A\\B" opens key B under A.
+        Microsoft.Win32.RegistryKey key = rk.OpenSubKey(parentkey, true);
         if (key != null)
         {
             Microsoft.Win32.RegistryKey rsubkey = key.CreateSubKey(subkey);
