@@ -43,6 +43,12 @@ namespace FrontEnd.Tests
             codes.SelectedIndex = codes.FindStringExact(code);
         }
 
+        /// <summary>Presses a key on the form, which previews the keyboard.</summary>
+        private static void Press(Form form, Keys keys)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(keys) });
+        }
+
         private static void Type(Form form, string code, string message)
         {
             Ui.Get<TextBox>(form, "txtCode").Text = code;
@@ -76,9 +82,13 @@ namespace FrontEnd.Tests
                 Ui.Click(form, "btnUpdate");
                 Select(form, "WL");
                 Assert.Empty(Ui.Answering(DialogResult.Yes, () => Ui.Click(form, "btnDelete")).Where(t => !t.Contains("delete")));
+                // Alt+D after the code box was edited still deletes the selected entry.
+                Select(form, "TOY");
+                Ui.Get<TextBox>(form, "txtCode").Text = "XX";
+                Ui.Answering(DialogResult.Yes, () => Press(form, Keys.Alt | Keys.D));
                 Assert.Contains(Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnSave")), t => t.Contains("saved"));
 
-                string[] expected = before.Where(s => !s.StartsWith("WL=") && !s.StartsWith("HB="))
+                string[] expected = before.Where(s => !s.StartsWith("WL=") && !s.StartsWith("HB=") && !s.StartsWith("TOY="))
                     .Concat(new[] { "ZZ=Zesty zinnias", "HB=Happy birthday, friend" }).OrderBy(s => s).ToArray();
                 Assert.Equal(expected, Stored(install));
             }
@@ -94,6 +104,9 @@ namespace FrontEnd.Tests
                 Assert.Contains("Abbreviation Code cannot be blank", Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdd")));
                 Type(form, "HB", "text");
                 Assert.Contains("Abbreviation Code HB already exists, cannot Add", Ui.Answering(DialogResult.OK, () => Ui.Click(form, "btnAdd")));
+                // An unsupported character on any line of the card message is refused.
+                Type(form, "ZZ", "Caf\u00e9\r\nLove");
+                Ui.Click(form, "btnAdd");
                 Assert.Equal(22, Ui.Get<ListBox>(form, "lstCodes").Items.Count);
             }
         }
@@ -106,6 +119,9 @@ namespace FrontEnd.Tests
             {
                 Type(form, "ZZ", "Zesty zinnias");
                 Ui.Click(form, "btnAdd");
+                // Answering No to a delete leaves the earlier change unsaved.
+                Select(form, "HB");
+                Ui.Answering(DialogResult.No, () => Ui.Click(form, "btnDelete"));
                 Assert.Contains(Ui.Answering(DialogResult.No, form.Close), t => t.Contains("Changes have been made"));
                 Assert.True(form.Visible);
             }

@@ -282,7 +282,7 @@ namespace Abbreviations
                     }
 
                     // Is the Abbreviation Card Message text made of supported characters only
-                    Match mm = Regex.Match(txtCardMessage.Text, @"^[a-zA-Z0-9 _\x27\x22~!@#$%^&*(){}+-/<>_,.;:?]*$", RegexOptions.Multiline);
+                    Match mm = Regex.Match(txtCardMessage.Text, @"^[a-zA-Z0-9 _\x27\x22~!@#$%^&*(){}+-/<>_,.;:?\r\n]*$");
                     if (mm.Success)
                     {
                         // Both values are trimmed before storing, so leading or trailing spaces
@@ -337,10 +337,10 @@ namespace Abbreviations
                     btnDelete.Visible = false;
                     // The entry goes to the hidden lstCodesDelete and stays there until Save, so
                     // the table row is removed only when the user saves.
+                    // The delete entry is the selected item itself, taken before it is removed.
+                    ItemData deletedItem = (ItemData)lstCodes.SelectedItem;
                     lstCodes.Items.RemoveAt(lstCodes.SelectedIndex);
-                    // The delete entry is built from the text boxes, not from the removed item. It
-                    // relies on them still holding the selected entry's values.
-                    lstCodesDelete.Items.Add(new ItemData(txtCode.Text.ToString().Trim(), txtCardMessage.Text.ToString().Trim()));
+                    lstCodesDelete.Items.Add(deletedItem);
                     lstCodes.SelectedIndex = -1;
                     txtCode.Text = "";
                     txtCode.Enabled = true;
@@ -357,7 +357,6 @@ namespace Abbreviations
                     txtCode.Text = "";
                     txtCode.Enabled = true;
                     txtCardMessage.Text = "";
-                    bChangesMade = false;
                     lblStatus.Text = "Abbreviation Code Not Deleted";
                 }
             }
@@ -442,16 +441,17 @@ namespace Abbreviations
             try
             {
                 // Is the Abbreviation Card Message text made of supported characters only
-                Match m = Regex.Match(txtCardMessage.Text, @"^[a-zA-Z0-9 _\x27\x22~!@#$%^&*(){}+-/<>_,.;:?]*$", RegexOptions.Multiline);
+                Match m = Regex.Match(txtCardMessage.Text, @"^[a-zA-Z0-9 _\x27\x22~!@#$%^&*(){}+-/<>_,.;:?\r\n]*$");
                 if (m.Success)
                 {
                     errorProviderCardMessage.Clear();
                     // The entry is removed and added again instead of replaced at its index. The
                     // sorted list then places it by code.
+                    // The code comes from the selected entry, so the selected code is kept even
+                    // if txtCode was edited.
+                    string sSelectedCode = ((ItemData)lstCodes.SelectedItem).Abbr;
                     lstCodes.Items.RemoveAt(lstCodes.SelectedIndex);
-                    // The code comes from txtCode. Editing txtCode hides the Update button, so the
-                    // button path keeps the selected code.
-                    lstCodes.Items.Add(new ItemData(txtCode.Text.ToString().Trim(), txtCardMessage.Text.ToString().Trim()));
+                    lstCodes.Items.Add(new ItemData(sSelectedCode, txtCardMessage.Text.ToString().Trim()));
                     lstCodes.SelectedIndex = -1;
                     txtCode.Text = "";
                     txtCardMessage.Text = "";
