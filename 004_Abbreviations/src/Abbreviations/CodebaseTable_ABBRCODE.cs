@@ -312,7 +312,7 @@ namespace Abbreviations
                     log.LogMessage(log.Source, "", (short)Severity.ssLogMsgDebug, log.Message);
                     exMethod = null;
                 }
-                OleDbDataReader reader = command.ExecuteReader();
+                using (OleDbDataReader reader = command.ExecuteReader())
                 if (reader.HasRows)
                 {
                     datatable.Load(reader);
@@ -353,6 +353,7 @@ namespace Abbreviations
 
                     command.Parameters.Clear();
                     command.CommandText = "EXECSCRIPT([PACK])";
+                    command.ExecuteNonQuery();
                 }
                 else
                 {
