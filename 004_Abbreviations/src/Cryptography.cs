@@ -105,8 +105,11 @@ public class Cryptography {
             ms = new MemoryStream(encryptedData);
             cs = new CryptoStream(ms, decryptor, CryptoStreamMode.Read);
             array = new byte[encryptedData.Length];
-            cs.Read(array, 0, array.Length);
-            return (encoding.GetString(array).Replace("\0", ""));
+            int total = 0;
+            int read;
+            while (total < array.Length && (read = cs.Read(array, total, array.Length - total)) > 0)
+                total += read;
+            return (encoding.GetString(array, 0, total).Replace("\0", ""));
         }
         catch (Exception ex)
         {
