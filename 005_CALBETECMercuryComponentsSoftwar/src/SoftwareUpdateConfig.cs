@@ -235,11 +235,15 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
 
         /// <summary>
         /// Blackout times are "HHmm" strings read from the host key. A null value or one shorter
-        /// than four characters throws here, and nothing in this method catches it.
+        /// than four characters means no blackout period is configured.
         /// </summary>
         public bool IsBlackoutPeriod()
         {
             bool algo = false;
+            if( BlackoutStartTime == null || BlackoutStartTime.Length < 4 || BlackoutEndTime == null || BlackoutEndTime.Length < 4 )
+            {
+                return algo;
+            }
             DateTime fecha1 = Convert.ToDateTime(String.Format("2014-01-01 {0}:{1}", BlackoutStartTime.Substring(0,2), BlackoutStartTime.Substring(2,2)));
             DateTime fecha2 = Convert.ToDateTime(String.Format("2014-01-01 {0}:{1}", BlackoutEndTime.Substring(0,2), BlackoutEndTime.Substring(2,2)));
             DateTime fecha3 = DateTime.Now;
