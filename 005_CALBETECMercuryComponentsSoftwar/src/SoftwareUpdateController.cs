@@ -117,6 +117,7 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
             }
             catch( Exception ex )
             {
+                _loading = false;
                 Log.Write( LogLevel.ERROR, "There was an error showing the form in SoftwareUpdateController.", ex );
             }
             Log.Write( LogLevel.DEBUG, "SoftwareUpdateController.ShowForm End" );
@@ -220,12 +221,19 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
             Log.Write( LogLevel.DEBUG, "SoftwareUpdateController.SaveConfig Start" );
             try
             {
-                // RestartTimer is called on the worker without a null check. If no worker exists,
-                // the resulting exception is caught and logged.
+                // RestartTimer is called on an existing worker. If no worker exists and processing
+                // was not stopped, work is begun.
                 if( _softwareUpdateClient.SaveClientConfiguration() && 
                      _softwareUpdateClient.Config.ASUEnabledIND != (int)SoftwareUpdateConfig.ASUState.Disabled )
                 {
-                    _softwareUpdateWorker.RestartTimer();
+                    if( _softwareUpdateWorker != null )
+                    {
+                        _softwareUpdateWorker.RestartTimer();
+                    }
+                    else if( !_processingStopped )
+                    {
+                        BeginWork();
+                    }
                 }
             }
             catch( Exception ex )
