@@ -378,17 +378,16 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
 				//this accounts for data stored with values in database 
 				//that are not enforced in the UI
 				int pollingInterval = _controller.SUClient.Config.PollingInterval;
-				// Stored values outside 5..120 are pulled into range before assignment, because
-				// NumericUpDown.Value throws when given a value outside its Minimum and Maximum.
-				// The designer sets Minimum to 15, so a stored 5 to 14 still fails here and lands
-				// in the catch below; for example 3 becomes 5, which is still under 15.
-				if(pollingInterval < 5)
+				// Stored values outside the control's Minimum and Maximum are pulled into range
+				// before assignment, because NumericUpDown.Value throws when given a value
+				// outside them.
+				if(pollingInterval < numericUpDownPollingInterval.Minimum)
 				{
-					pollingInterval = 5;
+					pollingInterval = (int)numericUpDownPollingInterval.Minimum;
 				}
-				else if(pollingInterval > 120)
+				else if(pollingInterval > numericUpDownPollingInterval.Maximum)
 				{
-					pollingInterval = 120;
+					pollingInterval = (int)numericUpDownPollingInterval.Maximum;
 				}
 				numericUpDownPollingInterval.Value = pollingInterval;
 			
