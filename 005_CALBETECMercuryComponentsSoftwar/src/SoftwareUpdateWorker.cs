@@ -364,6 +364,10 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
                                     _controller.UpdatePackageDisplay(updatePackage);
                                 }
                             }
+                            else
+                            {
+                                _keepProcessing = false;
+                            }
                         }
                     }
                     else
