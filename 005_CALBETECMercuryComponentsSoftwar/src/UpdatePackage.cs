@@ -87,7 +87,7 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
         // isDisposing == false means that the dispose is implicit.
         private void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && _updateSlices != null)
             {
                 // free other managed objects that implement
                 // IDisposable only
