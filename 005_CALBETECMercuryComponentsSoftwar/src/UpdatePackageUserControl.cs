@@ -85,6 +85,7 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
                 SetImage();
 
                 int _packagePercentage = 0;
+                this.ContextMenu = _contextMenu;
                 // Status is an int, so each case casts the enum to compare.
                 switch (_updatePackage.Status) {
                     case (int)UpdatePackage.PackageStatus.Installed:
@@ -333,7 +334,7 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
 
                 // dispose object
                 this.lstUpdateSlices.Dispose();
-                _toolTips.Dispose();
+                if (_toolTips != null) _toolTips.Dispose();
                 _mnuRetry.Dispose();
                 _mnuDeleteTemporaryFiles.Dispose();
                 progressBarPackageDownload.Dispose();
