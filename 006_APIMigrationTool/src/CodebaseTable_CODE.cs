@@ -222,9 +222,9 @@ namespace APIMigrationTool
                     tempPackCommand.ExecuteNonQuery();
 
                     tempPackCommand.Parameters.Clear();
-                    // The PACK text is assigned but ExecuteNonQuery is not called again, so only
-                    // the USE statement runs.
+                    // PACK then runs against the table opened exclusively above.
                     tempPackCommand.CommandText = @"EXECSCRIPT([PACK])";
+                    tempPackCommand.ExecuteNonQuery();
                 }
             }
             catch (Exception)
