@@ -78,10 +78,9 @@ namespace APIMigrationTool
                     string key = MDRegistryPath.REGISTRY_PATH + MDRegistryPath.REGISTRY_ACCOUNT_PATH;
                     RegistryKey rk = Registry.CurrentUser.OpenSubKey(key);
 
-                    // A missing ACCOUNT key makes rk null and a missing ACCOUNTID value makes
-                    // GetValue null; either throws NullReferenceException here, which the catch
-                    // rethrows.
-                    acctID = rk.GetValue(MDRegistryPath.REGISTRY_ACCOUNT_ACCTID).ToString();
+                    // A missing ACCOUNT key makes rk null and throws NullReferenceException here,
+                    // which the catch rethrows; a missing ACCOUNTID value reads as an empty string.
+                    acctID = Convert.ToString(rk.GetValue(MDRegistryPath.REGISTRY_ACCOUNT_ACCTID));
                     // Casting with (string) throws InvalidCastException if USERID or PASSWORD was
                     // stored as a non-string registry type.
                     acctUsrID = (string)rk.GetValue(MDRegistryPath.REGISTRY_ACCOUNT_USERID);
@@ -565,7 +564,7 @@ namespace APIMigrationTool
                     if (rkSubKey != null)
                     {
                         // Each MNAPI constructor also reads the legacy ACCOUNT key, so enumerating
-                        // EAPI accounts fails if that key or its ACCOUNTID is missing.
+                        // EAPI accounts fails if that key is missing.
                         MNAPI newEAPIAccount = new MNAPI();
                         foreach (String valueKeyName in rkSubKey.GetValueNames())
                         {
