@@ -149,27 +149,23 @@ namespace APIMigrationTool
                 //Then Add EAPI Credentials to EAPIAccount Registry
                 foreach (DataRow row in CodeDataTable.Rows)
                 {
-                    // The first row of the result is always skipped, whatever its contents.
-                    if (CodeDataTable.Rows.IndexOf(row) != 0)
-                    {
-                        // Columns 0 and 1 depend on the SELECT order CODE, SERVICE; reordering
-                        // that query changes what is read here.
-                        memberCode = row[0].ToString();
-                        activeService = row[1].ToString();
-                        isDefault = row["primary"].ToString();
+                    // Columns 0 and 1 depend on the SELECT order CODE, SERVICE; reordering
+                    // that query changes what is read here.
+                    memberCode = row[0].ToString();
+                    activeService = row[1].ToString();
+                    isDefault = row["primary"].ToString();
 
-                        //Only process the CALBETEC service row
-                        if (activeService == @"CALBETEC")
+                    //Only process the CALBETEC service row
+                    if (activeService == @"CALBETEC")
+                    {
+                        if (Tools.GenerateEAPICredentials(accountID, memberCode, userID, userPassword, out eapiUser, out eapiPwd))
                         {
-                            if (Tools.GenerateEAPICredentials(accountID, memberCode, userID, userPassword, out eapiUser, out eapiPwd))
-                            {
-                                // Only the exact text "True" marks the default account; the
-                                // provider's boolean PRIMARY field converts to "True" or "False".
-                                Boolean setDefault = (isDefault == "True" ? true : false);
-                                MDRegistry.SetEAPIAccountRegistry(accountID, memberCode, eapiUser, eapiPwd, setDefault);
-                                // One matching row is enough for Success, even if later rows fail.
-                                returnValue = (int)ExitCode.Success;
-                            }
+                            // Only the exact text "True" marks the default account; the
+                            // provider's boolean PRIMARY field converts to "True" or "False".
+                            Boolean setDefault = (isDefault == "True" ? true : false);
+                            MDRegistry.SetEAPIAccountRegistry(accountID, memberCode, eapiUser, eapiPwd, setDefault);
+                            // One matching row is enough for Success, even if later rows fail.
+                            returnValue = (int)ExitCode.Success;
                         }
                     }
                 }
