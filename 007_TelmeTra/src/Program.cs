@@ -57,14 +57,15 @@ namespace TelmeTra
         {
             {
                 // If another process is found, restore it and return.
-                if (PriorProcess() != null)
+                Process priorProcess = PriorProcess();
+                if (priorProcess != null)
                 {
                     Process currentProcess = Process.GetCurrentProcess();
                     Process[] processes = Process.GetProcessesByName(currentProcess.ProcessName);
                     // ShowWindowAsync posts each show command without waiting for the other
                     // process to handle it. The two commands are applied in this order.
-                    ShowWindowAsync(processes[0].MainWindowHandle, 2);
-                    ShowWindowAsync(processes[0].MainWindowHandle, 3);
+                    ShowWindowAsync(priorProcess.MainWindowHandle, 2);
+                    ShowWindowAsync(priorProcess.MainWindowHandle, 3);
                     // The second copy exits before any form is created.
                     return;
                 }
