@@ -1190,6 +1190,7 @@ namespace DAL
                         returnValue.Load(reader);
                     }
 
+                    reader.Close();
                     reader = null;
             }
             catch (Exception ex)
@@ -1290,6 +1291,7 @@ namespace DAL
                     if (reader.HasRows)
                         if (reader.Read())
                             returnValue = int.Parse(reader.GetValue(0).ToString());
+                    reader.Close();
                 }
                 else { return 1; }
 
@@ -1378,6 +1380,7 @@ namespace DAL
                         returnValue.Load(reader);
                     }
 
+                    reader.Close();
                     reader = null;
             }
             catch (Exception ex)
@@ -1652,6 +1655,7 @@ namespace DAL
                  returnValue.Load(reader);
              }
 
+             reader.Close();
              reader = null;
          }
          catch (Exception ex)
