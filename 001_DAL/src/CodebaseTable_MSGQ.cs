@@ -659,6 +659,7 @@ namespace DAL
                 {
                     queryresults.Load(dataReader);
                 }
+                dataReader.Close();
                 dataReader = null;
 
             }
