@@ -412,7 +412,7 @@ namespace DAL
         /// </summary>
         public bool CreateMDTable_MSG(OleDbConnection connection, OleDbCommand command)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             StringBuilder stmt = new StringBuilder();
             string tableName = string.Empty;
@@ -484,10 +484,10 @@ namespace DAL
                                    .Where(p => p.Value != null)
                                    .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                                    .Aggregate(command.CommandText, (current, parameter) => current + parameter);
-                        doSomething.Message = info;
+                        log.Message = info;
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                     #endregion
@@ -539,19 +539,19 @@ namespace DAL
                 }
                 else
                 {
-                    doSomething.Message = "Table Connection State not open.  Table not created.";
+                    log.Message = "Table Connection State not open.  Table not created.";
                     MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                    doSomething.Source = SetMethodName.Name;
-                    doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                    log.Source = SetMethodName.Name;
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     SetMethodName = null;
                 }
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
@@ -570,7 +570,7 @@ namespace DAL
         /// </summary>
         public bool CreateMDTableIndex_MSG(OleDbConnection connection, OleDbCommand command)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             string tableName = string.Empty;
             tableName = "MSG";
@@ -641,33 +641,33 @@ namespace DAL
 
                     if (Constants.IsDebug)
                     {
-                        doSomething.Message = "Table " + tableName + " Reindexed.";
+                        log.Message = "Table " + tableName + " Reindexed.";
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                 }
                 else
                 {
-                    doSomething.Message = "Unable to rebuild index.  Connection is not open.";
+                    log.Message = "Unable to rebuild index.  Connection is not open.";
                     MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                    doSomething.Source = SetMethodName.Name;
-                    doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                    log.Source = SetMethodName.Name;
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     SetMethodName = null;
                 }
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
             {
-                doSomething = null;
+                log = null;
             }
 
             return true;
@@ -681,7 +681,7 @@ namespace DAL
         /// </summary>
         public bool InsertMDTableRecord_MSG(OleDbConnection connection, OleDbCommand command, CodebaseTable_MSG record)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             StringBuilder stmt = new StringBuilder();
             string tableName = string.Empty;
@@ -759,10 +759,10 @@ namespace DAL
                                    .Where(p => p.Value != null)
                                    .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                                    .Aggregate(command.CommandText, (current, parameter) => current + parameter);
-                        doSomething.Message = info;
+                        log.Message = info;
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                     #endregion
@@ -771,25 +771,25 @@ namespace DAL
                 }
                 else
                 {
-                    doSomething.Message = "Unable to insert Record.  Connection is not open.";
+                    log.Message = "Unable to insert Record.  Connection is not open.";
                     MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                    doSomething.Source = SetMethodName.Name;
-                    doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                    log.Source = SetMethodName.Name;
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     SetMethodName = null;
                 }
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
             {
                 stmt = null;
-                doSomething = null;
+                log = null;
                 // Nulling the parameter only clears the local reference. The caller's command
                 // object is unaffected.
                 command = null;
@@ -805,7 +805,7 @@ namespace DAL
         /// </summary>
         public bool DeleteMDTableRecord_MSG(OleDbConnection connection, OleDbCommand command, CodebaseTable_MSG record, Boolean packTable)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             StringBuilder stmt = new StringBuilder();
             string tableName = string.Empty;
@@ -832,10 +832,10 @@ namespace DAL
                                    .Where(p => p.Value != null)
                                    .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                                    .Aggregate(command.CommandText, (current, parameter) => current + parameter);
-                        doSomething.Message = info;
+                        log.Message = info;
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                     #endregion
@@ -856,25 +856,25 @@ namespace DAL
                 }
                 else
                 {
-                    doSomething.Message = "Unable to delete records.  Connection is not open.";
+                    log.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                    doSomething.Source = SetMethodName.Name;
-                    doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                    log.Source = SetMethodName.Name;
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     SetMethodName = null;
                 }
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
             {
                 stmt = null;
-                doSomething = null;
+                log = null;
             }
 
             return true;
@@ -888,7 +888,7 @@ namespace DAL
         /// </summary>
         public bool DeleteMDTableRecordForCleanup_MSG(OleDbConnection connection, OleDbCommand command, CodebaseTable_MSG record, Boolean packTable, Int32 _days)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             StringBuilder stmt = new StringBuilder();
 
@@ -917,10 +917,10 @@ namespace DAL
                                    .Where(p => p.Value != null)
                                    .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                                    .Aggregate(command.CommandText, (current, parameter) => current + parameter);
-                        doSomething.Message = info;
+                        log.Message = info;
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                     #endregion
@@ -939,25 +939,25 @@ namespace DAL
                 }
                 else
                 {
-                    doSomething.Message = "Unable to delete records.  Connection is not open.";
+                    log.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                    doSomething.Source = SetMethodName.Name;
-                    doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                    log.Source = SetMethodName.Name;
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     SetMethodName = null;
                 }
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
             {
                 stmt = null;
-                doSomething = null;
+                log = null;
             }
 
             return true;
@@ -973,7 +973,7 @@ namespace DAL
         /// </summary>
         public bool UpdateMDTableRecord_MSG(OleDbConnection connection, OleDbCommand command, CodebaseTable_MSG record)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             StringBuilder stmt = new StringBuilder();
             string tableName = string.Empty;
@@ -1067,10 +1067,10 @@ namespace DAL
                                    .Where(p => p.Value != null)
                                    .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                                    .Aggregate(command.CommandText, (current, parameter) => current + parameter);
-                        doSomething.Message = info;
+                        log.Message = info;
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                     #endregion
@@ -1079,25 +1079,25 @@ namespace DAL
                 }
                 else
                 {
-                    doSomething.Message = "Unable to update record.  Connection is not open.";
+                    log.Message = "Unable to update record.  Connection is not open.";
                     MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                    doSomething.Source = SetMethodName.Name;
-                    doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                    log.Source = SetMethodName.Name;
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     SetMethodName = null;
                 }
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
             {
                 stmt = null;
-                doSomething = null;
+                log = null;
             }
 
             return true;
@@ -1113,7 +1113,7 @@ namespace DAL
         /// </summary>
         public DataTable SelectMDTableRecord_MSG(OleDbConnection connection, OleDbCommand command, CodebaseTable_MSG record)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             StringBuilder stmt = new StringBuilder();
             string tableName = string.Empty;
@@ -1174,10 +1174,10 @@ namespace DAL
                                    .Where(p => p.Value != null)
                                    .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                                    .Aggregate(cmd.CommandText, (current, parameter) => current + parameter);
-                        doSomething.Message = info;
+                        log.Message = info;
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                     #endregion
@@ -1195,17 +1195,17 @@ namespace DAL
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
             {
                 cmd = null;
                 stmt = null;
-                doSomething = null;
+                log = null;
             }
             return returnValue;
         }
@@ -1218,7 +1218,7 @@ namespace DAL
         /// </summary>
         public bool PackMDTable_MSG(OleDbConnection connection, OleDbCommand command)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             string tableName = string.Empty;
             command.Parameters.Clear();
@@ -1236,24 +1236,24 @@ namespace DAL
                 }
                 else
                 {
-                    doSomething.Message = "Unable to pack table.  Connection is not open.";
+                    log.Message = "Unable to pack table.  Connection is not open.";
                     MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                    doSomething.Source = SetMethodName.Name;
-                    doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                    log.Source = SetMethodName.Name;
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     SetMethodName = null;
                 }
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
             finally
             {
-                doSomething = null;
+                log = null;
             }
 
             return true;
@@ -1314,7 +1314,7 @@ namespace DAL
         /// </summary>
         public DataTable SelectMDTableRecordForCleanup_MSG(OleDbConnection connection, OleDbCommand command, String _numOfDays)
         {
-            CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+            CodebaseTable_LOG log = new CodebaseTable_LOG();
 
             StringBuilder stmt = new StringBuilder();
             string tableName = string.Empty;
@@ -1366,10 +1366,10 @@ namespace DAL
                                    .Where(p => p.Value != null)
                                    .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                                    .Aggregate(cmd.CommandText, (current, parameter) => current + parameter);
-                        doSomething.Message = info;
+                        log.Message = info;
                         MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                        doSomething.Source = SetMethodName.Name;
-                        doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                        log.Source = SetMethodName.Name;
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         SetMethodName = null;
                     }
                     #endregion
@@ -1385,10 +1385,10 @@ namespace DAL
             }
             catch (Exception ex)
             {
-                doSomething.Message = ex.Message;
+                log.Message = ex.Message;
                 MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                doSomething.Source = SetMethodName.Name;
-                doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+                log.Source = SetMethodName.Name;
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 SetMethodName = null;
             }
 
@@ -1396,7 +1396,7 @@ namespace DAL
             {
                 cmd = null;
                 stmt = null;
-                doSomething = null;
+                log = null;
             }
             return returnValue;
         }
@@ -1574,7 +1574,7 @@ namespace DAL
 
          string connectionString = connectionStringBuilder.ConnectionString;
 
-         CodebaseTable_LOG doSomething = new CodebaseTable_LOG();
+         CodebaseTable_LOG log = new CodebaseTable_LOG();
 
          StringBuilder stmt = new StringBuilder();
          string tableName = string.Empty;
@@ -1640,10 +1640,10 @@ namespace DAL
                             .Where(p => p.Value != null)
                             .Select(p => string.Format(" - Param: {0} = {1},  ", p.ParameterName, p.Value.ToString()))
                             .Aggregate(cmd.CommandText, (current, parameter) => current + parameter);
-                 doSomething.Message = info;
+                 log.Message = info;
                  MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-                 doSomething.Source = SetMethodName.Name;
-                 doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.DEBUG, doSomething.Message);
+                 log.Source = SetMethodName.Name;
+                 log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                  SetMethodName = null;
              }
              #endregion
@@ -1660,17 +1660,17 @@ namespace DAL
          }
          catch (Exception ex)
          {
-             doSomething.Message = ex.Message;
+             log.Message = ex.Message;
              MethodBase SetMethodName = MethodInfo.GetCurrentMethod();
-             doSomething.Source = SetMethodName.Name;
-             doSomething.LogMessage(doSomething.Source, "", (int)Constants.StatusType.ERROR, doSomething.Message);
+             log.Source = SetMethodName.Name;
+             log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
              SetMethodName = null;
          }
          finally
          {
              cmd = null;
              stmt = null;
-             doSomething = null;
+             log = null;
              conn.Close();
          }
          return returnValue;
