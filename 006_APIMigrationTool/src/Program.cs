@@ -79,9 +79,9 @@ namespace APIMigrationTool
             }
             catch (Exception ee)
             {
-                MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                message = ttt.Name + @": Retrieving MNAPI Creds - Exception : " + ee.Message;
-                ttt = null;
+                MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                message = method.Name + @": Retrieving MNAPI Creds - Exception : " + ee.Message;
+                method = null;
                 Tools.WriteApplicaitonLog(message, true);
                 // Exits with Error; nothing has been written to the registry yet.
                 return returnValue;
@@ -99,9 +99,9 @@ namespace APIMigrationTool
             }
             catch (Exception ee)
             {
-                MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                message = ttt.Name + @": EAPICredentialsExist - Exception : " + ee.Message;
-                ttt = null;
+                MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                message = method.Name + @": EAPICredentialsExist - Exception : " + ee.Message;
+                method = null;
                 Tools.WriteApplicaitonLog(message, true);
                 return returnValue;
             }
@@ -127,9 +127,9 @@ namespace APIMigrationTool
             }
             catch (Exception ee)
             {
-                MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                message = ttt.Name + @": Loading Member Codes from CODE.DBF - Exception : " + ee.Message;
-                ttt = null;
+                MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                message = method.Name + @": Loading Member Codes from CODE.DBF - Exception : " + ee.Message;
+                method = null;
                 Tools.WriteApplicaitonLog(message, true);
                 return returnValue;
             }
@@ -193,9 +193,9 @@ namespace APIMigrationTool
             }
             catch (Exception ee)
             {
-                MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                message = ttt.Name + @": ProcessCodeDBFFile - Exception : " + ee.Message;
-                ttt = null;
+                MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                message = method.Name + @": ProcessCodeDBFFile - Exception : " + ee.Message;
+                method = null;
                 Tools.WriteApplicaitonLog(message, true);
                 // A failure after some EAPI accounts are written returns the code reached so far,
                 // which can already be Success.
@@ -253,9 +253,9 @@ namespace APIMigrationTool
                 }
                 catch (Exception ee)
                 {
-                    MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                    string message = ttt.Name + @": LoadMemberCodes(1) - Exception : " + ee.Message;
-                    ttt = null;
+                    MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                    string message = method.Name + @": LoadMemberCodes(1) - Exception : " + ee.Message;
+                    method = null;
                     Tools.WriteApplicaitonLog(message, true);
                     // Logged here and again by the outer catch, so one failure writes two log
                     // lines.
@@ -267,9 +267,9 @@ namespace APIMigrationTool
             }
             catch (Exception ee)
             {
-                MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                string message = ttt.Name + @": LoadMemberCodes(2) - Exception : " + ee.Message;
-                ttt = null;
+                MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                string message = method.Name + @": LoadMemberCodes(2) - Exception : " + ee.Message;
+                method = null;
                 Tools.WriteApplicaitonLog(message, true);
                 throw ee;
             }

@@ -45,9 +45,9 @@ namespace APIMigrationTool
             }
             catch (Exception ee)
             {
-                MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                string message = ttt.Name + @": Generation EAPI Credentials - Exception : " + ee.Message;
-                ttt = null;
+                MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                string message = method.Name + @": Generation EAPI Credentials - Exception : " + ee.Message;
+                method = null;
                 Tools.WriteApplicaitonLog(message, true);
                 returnBool = false;
                 throw ee;
@@ -231,9 +231,9 @@ namespace APIMigrationTool
             }
             catch (Exception ee)
             {
-                MethodBase ttt = System.Reflection.MethodBase.GetCurrentMethod();
-                string message = ttt.Name + @": WriteApplicaitonLog - Exception : " + ee.Message;
-                ttt = null;
+                MethodBase method = System.Reflection.MethodBase.GetCurrentMethod();
+                string message = method.Name + @": WriteApplicaitonLog - Exception : " + ee.Message;
+                method = null;
 
                 String filePath = @"\APIMigrationTool.log";
                 String lineEntry = DateTime.Now.ToString() + " | " + message;
