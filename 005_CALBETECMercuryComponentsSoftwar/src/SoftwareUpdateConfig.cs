@@ -239,33 +239,33 @@ namespace CALBETEC.Mercury.Components.SoftwareUpdateClient
         /// </summary>
         public bool IsBlackoutPeriod()
         {
-            bool algo = false;
+            bool inBlackout = false;
             if( BlackoutStartTime == null || BlackoutStartTime.Length < 4 || BlackoutEndTime == null || BlackoutEndTime.Length < 4 )
             {
-                return algo;
+                return inBlackout;
             }
-            DateTime fecha1 = Convert.ToDateTime(String.Format("2014-01-01 {0}:{1}", BlackoutStartTime.Substring(0,2), BlackoutStartTime.Substring(2,2)));
-            DateTime fecha2 = Convert.ToDateTime(String.Format("2014-01-01 {0}:{1}", BlackoutEndTime.Substring(0,2), BlackoutEndTime.Substring(2,2)));
-            DateTime fecha3 = DateTime.Now;
+            DateTime startTime = Convert.ToDateTime(String.Format("2014-01-01 {0}:{1}", BlackoutStartTime.Substring(0,2), BlackoutStartTime.Substring(2,2)));
+            DateTime endTime = Convert.ToDateTime(String.Format("2014-01-01 {0}:{1}", BlackoutEndTime.Substring(0,2), BlackoutEndTime.Substring(2,2)));
+            DateTime now = DateTime.Now;
 
             // Times are compared as minutes since midnight, so the date part is ignored. For
             // example, 14:30 gives 870.
-            int actualTime = fecha3.Hour*60 + fecha3.Minute;
-            int blackoutStart = fecha1.Hour*60 + fecha1.Minute;
-            int blackoutEnd = fecha2.Hour*60 + fecha2.Minute;
+            int actualTime = now.Hour*60 + now.Minute;
+            int blackoutStart = startTime.Hour*60 + startTime.Minute;
+            int blackoutEnd = endTime.Hour*60 + endTime.Minute;
 
             // Start is inclusive and end is exclusive. When start equals end, no time counts as
             // blackout.
             if( actualTime >= blackoutStart && actualTime < blackoutEnd ) /************normal period******************************/
             {
-                algo = true;
+                inBlackout = true;
             }
             else if( blackoutStart > blackoutEnd && (actualTime >= blackoutStart || actualTime < blackoutEnd) ) /***********around 00:00 horas*************************/
             {
-                algo = true;
+                inBlackout = true;
             }
 
-            return algo;     
+            return inBlackout;     
         }
 
         protected override void Load()
