@@ -314,8 +314,8 @@ namespace ExpressDialer.UnityWebService {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.gv != null)) {
-                    this.gv(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
+                if ((this.MemberListRowChanged != null)) {
+                    this.MemberListRowChanged(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
                 }
             }
             
@@ -323,8 +323,8 @@ namespace ExpressDialer.UnityWebService {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.gu != null)) {
-                    this.gu(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
+                if ((this.MemberListRowChanging != null)) {
+                    this.MemberListRowChanging(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
                 }
             }
             
@@ -332,8 +332,8 @@ namespace ExpressDialer.UnityWebService {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.gx != null)) {
-                    this.gx(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
+                if ((this.MemberListRowDeleted != null)) {
+                    this.MemberListRowDeleted(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
                 }
             }
             
@@ -341,8 +341,8 @@ namespace ExpressDialer.UnityWebService {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.gw != null)) {
-                    this.gw(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
+                if ((this.MemberListRowDeleting != null)) {
+                    this.MemberListRowDeleting(this, new MemberListRowChangeEvent(((MemberListRow)(e.Row)), e.Action));
                 }
             }
             

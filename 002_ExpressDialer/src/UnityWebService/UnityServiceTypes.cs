@@ -1148,16 +1148,16 @@ namespace ExpressDialer.UnityWebService {
             private global::System.Data.DataColumn columnAcceptFutureDeliveryDateOrders;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public event MemberListRowChangeEventHandler gu;
+            public event MemberListRowChangeEventHandler MemberListRowChanging;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public event MemberListRowChangeEventHandler gv;
+            public event MemberListRowChangeEventHandler MemberListRowChanged;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public event MemberListRowChangeEventHandler gw;
+            public event MemberListRowChangeEventHandler MemberListRowDeleting;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-            public event MemberListRowChangeEventHandler gx;
+            public event MemberListRowChangeEventHandler MemberListRowDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
