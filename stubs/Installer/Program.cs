@@ -22,7 +22,7 @@ static class Installer
         string abbreviations = Folder(root, "DATA/ABBREV");
         string notices = Folder(root, "DATA/NOTIFY");
         Folder(root, "IMAGES");
-        // The message stylesheets ViewX loads (002_ExpressDialer/XSL, shipped beside this program).
+        // The message stylesheets ViewX loads (ExpressDialer/XSL, shipped beside this program).
         string xsl = Folder(root, "XSL");
         foreach (string file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(Installer).Assembly.Location), "XSL")))
         {
