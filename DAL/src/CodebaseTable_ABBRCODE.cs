@@ -108,7 +108,7 @@ namespace DAL
                     CodebaseTable_LOG.Source = methodBase.Name;
                     CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                  string.Empty,
-                                                 4,
+                                                 (int)Constants.StatusType.DEBUG,
                                                  CodebaseTable_LOG.Message);
                 }
             }
@@ -119,7 +119,7 @@ namespace DAL
                 CodebaseTable_LOG.Source = methodBase.Name;
                 CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                              string.Empty,
-                                             1,
+                                             (int)Constants.StatusType.ERROR,
                                              CodebaseTable_LOG.Message);
             }
             finally
@@ -182,7 +182,7 @@ namespace DAL
                         CodebaseTable_LOG.Source = methodBase.Name;
                         CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                      string.Empty,
-                                                     4,
+                                                     (int)Constants.StatusType.DEBUG,
                                                      CodebaseTable_LOG.Message);
                     }
 
@@ -203,7 +203,7 @@ namespace DAL
                     CodebaseTable_LOG.Source = methodBase.Name;
                     CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                  string.Empty,
-                                                 1,
+                                                 (int)Constants.StatusType.ERROR,
                                                  CodebaseTable_LOG.Message);
                 }
             }
@@ -214,7 +214,7 @@ namespace DAL
                 CodebaseTable_LOG.Source = methodBase.Name;
                 CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                              string.Empty,
-                                             1,
+                                             (int)Constants.StatusType.ERROR,
                                              CodebaseTable_LOG.Message);
             }
             finally
@@ -266,7 +266,7 @@ namespace DAL
                         CodebaseTable_LOG.Source = methodBase.Name;
                         CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                      string.Empty,
-                                                     4,
+                                                     (int)Constants.StatusType.DEBUG,
                                                      CodebaseTable_LOG.Message);
                     }
 
@@ -279,7 +279,7 @@ namespace DAL
                     CodebaseTable_LOG.Source = methodBase.Name;
                     CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                  string.Empty,
-                                                 1,
+                                                 (int)Constants.StatusType.ERROR,
                                                  CodebaseTable_LOG.Message);
                 }
             }
@@ -290,7 +290,7 @@ namespace DAL
                 CodebaseTable_LOG.Source = methodBase.Name;
                 CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                              string.Empty,
-                                             1,
+                                             (int)Constants.StatusType.ERROR,
                                              CodebaseTable_LOG.Message);
             }
             finally
@@ -402,7 +402,7 @@ namespace DAL
                             CodebaseTable_LOG.Source = methodBase.Name;
                             CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                          string.Empty,
-                                                         4,
+                                                         (int)Constants.StatusType.DEBUG,
                                                          CodebaseTable_LOG.Message);
                         }
                         command.ExecuteNonQuery();
@@ -420,7 +420,7 @@ namespace DAL
                     CodebaseTable_LOG.Source = methodBase.Name;
                     CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                  string.Empty,
-                                                 1,
+                                                 (int)Constants.StatusType.ERROR,
                                                  CodebaseTable_LOG.Message);
                 }
             }
@@ -431,7 +431,7 @@ namespace DAL
                 CodebaseTable_LOG.Source = methodBase.Name;
                 CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                              string.Empty,
-                                             1,
+                                             (int)Constants.StatusType.ERROR,
                                              CodebaseTable_LOG.Message);
             }
             finally
@@ -500,7 +500,7 @@ namespace DAL
                     CodebaseTable_LOG.Source = methodBase.Name;
                     CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                  string.Empty,
-                                                 4,
+                                                 (int)Constants.StatusType.DEBUG,
                                                  CodebaseTable_LOG.Message);
                 }
 
@@ -525,7 +525,7 @@ namespace DAL
                 CodebaseTable_LOG.Source = methodBase.Name;
                 CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                              string.Empty,
-                                             1,
+                                             (int)Constants.StatusType.ERROR,
                                              CodebaseTable_LOG.Message);
             }
             finally
@@ -574,7 +574,7 @@ namespace DAL
                     CodebaseTable_LOG.Source = methodBase.Name;
                     CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                                  string.Empty,
-                                                 1,
+                                                 (int)Constants.StatusType.ERROR,
                                                  CodebaseTable_LOG.Message);
                 }
             }
@@ -585,7 +585,7 @@ namespace DAL
                 CodebaseTable_LOG.Source = methodBase.Name;
                 CodebaseTable_LOG.LogMessage(CodebaseTable_LOG.Source,
                                              string.Empty,
-                                             1,
+                                             (int)Constants.StatusType.ERROR,
                                              CodebaseTable_LOG.Message);
             }
             finally

@@ -122,7 +122,7 @@ namespace DAL
                 {
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 4, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                     mtd = null;
                 }
 
@@ -132,7 +132,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -191,7 +191,7 @@ namespace DAL
                             .Aggregate(command.CommandText, (current, parameter) => current + parameter);
                         MethodBase mtd = MethodInfo.GetCurrentMethod();
                         ct.Source = mtd.Name;
-                        ct.LogMessage(ct.Source, "", 4, ct.Message);
+                        ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                         mtd = null;
                     }
                     command.ExecuteNonQuery();
@@ -224,7 +224,7 @@ namespace DAL
                         ct.Message = "Default Member record failed to insert.";
                         MethodBase mtd = MethodInfo.GetCurrentMethod();
                         ct.Source = mtd.Name;
-                        ct.LogMessage(ct.Source, "", 1, ct.Message);
+                        ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                         mtd = null;
 
                     }
@@ -234,7 +234,7 @@ namespace DAL
                     ct.Message = "Table Connection State not open.  Table not created.";
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 1, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                     mtd = null;
                 }
             }
@@ -243,7 +243,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -290,7 +290,7 @@ namespace DAL
                         ct.Message = "Table MSG Reindexed.";
                         MethodBase mtd = MethodInfo.GetCurrentMethod();
                         ct.Source = mtd.Name;
-                        ct.LogMessage(ct.Source, "", 4, ct.Message);
+                        ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                         mtd = null;
                     }
                 }
@@ -299,7 +299,7 @@ namespace DAL
                     ct.Message = "Unable to rebuild index.  Connection is not open.";
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 1, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                     mtd = null;
                 }
             }
@@ -308,7 +308,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -353,7 +353,7 @@ namespace DAL
                         .Aggregate(command.CommandText, (current, parameter) => current + parameter);
                         MethodBase mtd = MethodInfo.GetCurrentMethod();
                         ct.Source = mtd.Name;
-                        ct.LogMessage(ct.Source, "", 4, ct.Message);
+                        ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                         mtd = null;
                     }
                     command.ExecuteNonQuery();
@@ -371,7 +371,7 @@ namespace DAL
                     ct.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 1, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                     mtd = null;
                 }
             }
@@ -380,7 +380,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -441,7 +441,7 @@ namespace DAL
                        .Aggregate(command.CommandText, (current, parameter) => current + parameter);
                         MethodBase mtd = MethodInfo.GetCurrentMethod();
                         ct.Source = mtd.Name;
-                        ct.LogMessage(ct.Source, "", 4, ct.Message);
+                        ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                         mtd = null;
                     }
 
@@ -467,7 +467,7 @@ namespace DAL
                     ct.Message = "Unable to insert Record.  Connection is not open.";
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 1, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                     mtd = null;
                 }
             }
@@ -476,7 +476,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -517,7 +517,7 @@ namespace DAL
                          .Aggregate(command.CommandText, (current, parameter) => current + parameter);
                         MethodBase mtd = MethodInfo.GetCurrentMethod();
                         ct.Source = mtd.Name;
-                        ct.LogMessage(ct.Source, "", 4, ct.Message);
+                        ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                         mtd = null;
                     }
 
@@ -553,7 +553,7 @@ namespace DAL
                     ct.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 1, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                     mtd = null;
                 }
             }
@@ -562,7 +562,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -628,7 +628,7 @@ namespace DAL
                         .Aggregate(command.CommandText, (current, parameter) => current + parameter);
                         MethodBase mtd = MethodInfo.GetCurrentMethod();
                         ct.Source = mtd.Name;
-                        ct.LogMessage(ct.Source, "", 4, ct.Message);
+                        ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                         mtd = null;
                     }
 
@@ -639,7 +639,7 @@ namespace DAL
                     ct.Message = "Unable to update record.  Connection is not open.";
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 1, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                     mtd = null;
                 }
             }
@@ -648,7 +648,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -714,7 +714,7 @@ namespace DAL
                     .Aggregate(cmd.CommandText, (current, parameter) => current + parameter);
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 4, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.DEBUG, ct.Message);
                     mtd = null;
                 }
 
@@ -738,7 +738,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally
@@ -783,7 +783,7 @@ namespace DAL
                     ct.Message = "Unable to pack table.  Connection is not open.";
                     MethodBase mtd = MethodInfo.GetCurrentMethod();
                     ct.Source = mtd.Name;
-                    ct.LogMessage(ct.Source, "", 1, ct.Message);
+                    ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                     mtd = null;
                 }
             }
@@ -794,7 +794,7 @@ namespace DAL
                 ct.Message = ex.Message;
                 MethodBase mtd = MethodInfo.GetCurrentMethod();
                 ct.Source = mtd.Name;
-                ct.LogMessage(ct.Source, "", 1, ct.Message);
+                ct.LogMessage(ct.Source, "", (int)Constants.StatusType.ERROR, ct.Message);
                 mtd = null;
             }
             finally

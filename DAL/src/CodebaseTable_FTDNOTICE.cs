@@ -194,7 +194,7 @@ namespace DAL
                         log.Message = DescribeCommand(command);
                         MethodBase method = MethodBase.GetCurrentMethod();
                         log.Source = method.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                     }
 
                     command.ExecuteNonQuery();
@@ -215,7 +215,7 @@ namespace DAL
                     log.Message = "Table Connection State not open.  Table not created.";
                     MethodBase method = MethodBase.GetCurrentMethod();
                     log.Source = method.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 }
             }
             catch (Exception ex)
@@ -223,7 +223,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
             }
 
             return true;
@@ -263,7 +263,7 @@ namespace DAL
                         log.Message = "Table Reindexed.";
                         MethodBase method = MethodBase.GetCurrentMethod();
                         log.Source = method.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                     }
                 }
                 else
@@ -271,7 +271,7 @@ namespace DAL
                     log.Message = "Unable to rebuild index.  Connection is not open.";
                     MethodBase method = MethodBase.GetCurrentMethod();
                     log.Source = method.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 }
             }
             catch (Exception ex)
@@ -279,7 +279,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
             }
 
             return true;
@@ -361,7 +361,7 @@ namespace DAL
                             log.Message = DescribeCommand(command);
                             MethodBase method = MethodBase.GetCurrentMethod();
                             log.Source = method.Name;
-                            log.LogMessage(log.Source, "", 4, log.Message);
+                            log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         }
 
                         command.ExecuteNonQuery();
@@ -376,7 +376,7 @@ namespace DAL
                     log.Message = "Unable to insert Record.  Connection is not open.";
                     MethodBase method = MethodBase.GetCurrentMethod();
                     log.Source = method.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 }
             }
             catch (Exception ex)
@@ -384,7 +384,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 if (insertedRows > 0)
                 {
                     DeleteMDTableRecord_FTDNOTICE(connection, command, record.MsgID, false);
@@ -422,7 +422,7 @@ namespace DAL
                         log.Message = DescribeCommand(command);
                         MethodBase method = MethodBase.GetCurrentMethod();
                         log.Source = method.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                     }
 
                     command.ExecuteNonQuery();
@@ -444,7 +444,7 @@ namespace DAL
                     log.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase method = MethodBase.GetCurrentMethod();
                     log.Source = method.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 }
             }
             catch (Exception ex)
@@ -452,7 +452,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
             }
 
             return true;
@@ -482,7 +482,7 @@ namespace DAL
                         log.Message = DescribeCommand(command);
                         MethodBase method = MethodBase.GetCurrentMethod();
                         log.Source = method.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                     }
 
                     command.ExecuteNonQuery();
@@ -502,7 +502,7 @@ namespace DAL
                     log.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase method = MethodBase.GetCurrentMethod();
                     log.Source = method.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 }
             }
             catch (Exception ex)
@@ -510,7 +510,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
             }
 
             return true;
@@ -562,7 +562,7 @@ namespace DAL
                     log.Message = DescribeCommand(selectCommand);
                     MethodBase method = MethodBase.GetCurrentMethod();
                     log.Source = method.Name;
-                    log.LogMessage(log.Source, "", 4, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                 }
 
                 OleDbDataReader reader = selectCommand.ExecuteReader();
@@ -579,7 +579,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
             }
 
             return table;
@@ -611,7 +611,7 @@ namespace DAL
                     log.Message = "Unable to pack table.  Connection is not open.";
                     MethodBase method = MethodBase.GetCurrentMethod();
                     log.Source = method.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 }
             }
             catch (Exception ex)
@@ -619,7 +619,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase method = MethodBase.GetCurrentMethod();
                 log.Source = method.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
             }
 
             return true;

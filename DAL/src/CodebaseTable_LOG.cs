@@ -362,7 +362,7 @@ namespace DAL
             CbTableLOG.Source = methodInfo.Name;
 
             // Logs under this method's name with severity 1 through a fresh connection.
-            CbTableLOG.LogMessage(CbTableLOG.Source, "", 1, CbTableLOG.Message);
+            CbTableLOG.LogMessage(CbTableLOG.Source, "", (int)Constants.StatusType.ERROR, CbTableLOG.Message);
 
             methodInfo = null;
         }

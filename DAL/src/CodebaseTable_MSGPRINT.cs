@@ -121,7 +121,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -150,7 +150,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                     methodInfo = null;
                 }
             }
@@ -160,7 +160,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -213,7 +213,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
 
@@ -224,7 +224,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                     methodInfo = null;
                 }
             }
@@ -233,7 +233,7 @@ namespace DAL
                 TableLog.Message = oEx.Message;
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -297,7 +297,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
 
@@ -325,7 +325,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
 
@@ -351,7 +351,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -376,7 +376,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -402,7 +402,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -427,7 +427,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -452,7 +452,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -477,7 +477,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -502,7 +502,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -529,7 +529,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -554,7 +554,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -580,7 +580,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -606,7 +606,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -631,7 +631,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -656,7 +656,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -681,7 +681,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -693,7 +693,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                     methodInfo = null;
                 }
 
@@ -704,7 +704,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -767,7 +767,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -791,7 +791,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -815,7 +815,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -839,7 +839,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -863,7 +863,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -887,7 +887,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -911,7 +911,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -935,7 +935,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -959,7 +959,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -983,7 +983,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1007,7 +1007,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1031,7 +1031,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1055,7 +1055,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1079,7 +1079,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1103,7 +1103,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1127,7 +1127,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1139,7 +1139,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                     methodInfo = null;
                 }
 
@@ -1150,7 +1150,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -1199,7 +1199,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                     command.ExecuteNonQuery();
@@ -1211,7 +1211,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                     methodInfo = null;
                 }
 
@@ -1222,7 +1222,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -1303,7 +1303,7 @@ namespace DAL
                         MethodBase methodInfo = MethodBase.GetCurrentMethod();
                         TableLog.Source = methodInfo.Name;
 
-                        TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                        TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                         methodInfo = null;
                     }
                         command.ExecuteNonQuery();
@@ -1315,7 +1315,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                     methodInfo = null;
                 }
 
@@ -1326,7 +1326,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -1402,7 +1402,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                     methodInfo = null;
                 }
 
@@ -1428,7 +1428,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -1505,7 +1505,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 4, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.DEBUG, TableLog.Message);
                     methodInfo = null;
                 }
 
@@ -1528,7 +1528,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally
@@ -1586,7 +1586,7 @@ namespace DAL
                     MethodBase methodInfo = MethodBase.GetCurrentMethod();
                     TableLog.Source = methodInfo.Name;
 
-                    TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                    TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                     methodInfo = null;
                 }
 
@@ -1597,7 +1597,7 @@ namespace DAL
                 MethodBase methodInfo = MethodBase.GetCurrentMethod();
                 TableLog.Source = methodInfo.Name;
 
-                TableLog.LogMessage(TableLog.Source, "", 1, TableLog.Message);
+                TableLog.LogMessage(TableLog.Source, "", (int)Constants.StatusType.ERROR, TableLog.Message);
                 methodInfo = null;
             }
             finally

@@ -115,7 +115,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 
 					// Execute the command.
@@ -143,7 +143,7 @@ namespace DAL
 					logTable.Source = method.Name;
 
 					// Write the log record.
-					logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+					logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 				}
 			}
 			catch (Exception e)
@@ -156,7 +156,7 @@ namespace DAL
 				logTable.Source = method.Name;
 
 				// Write the log record.
-				logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+				logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 			}
 			finally
 			{
@@ -221,7 +221,7 @@ namespace DAL
 						logTable.Source = method.Name;
 						 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 				}
@@ -235,7 +235,7 @@ namespace DAL
 					logTable.Source = method.Name;
 
 					// Write the log record.
-					logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+					logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 				}
 
 			}
@@ -249,7 +249,7 @@ namespace DAL
 				logTable.Source = method.Name;
 
 				// Write the log record.
-				logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+				logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 			}
 			finally
 			{
@@ -319,7 +319,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -352,7 +352,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -383,7 +383,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -414,7 +414,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -445,7 +445,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -476,7 +476,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -507,7 +507,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -539,7 +539,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -572,7 +572,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -603,7 +603,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -634,7 +634,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -666,7 +666,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -697,7 +697,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -728,7 +728,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -759,7 +759,7 @@ namespace DAL
 						logTable.Source = method.Name;
 
 						// Write the log record.
-						logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+						logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 					}
 					// END DEBUG -----------------------------
 
@@ -777,7 +777,7 @@ namespace DAL
 					logTable.Source = method.Name;
 
 					// Write the log record.
-					logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+					logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 				}
 
 			}
@@ -791,7 +791,7 @@ namespace DAL
 				logTable.Source = method.Name;
 
 				// Write the log record.
-				logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+				logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 			}
 			finally
 			{
@@ -874,7 +874,7 @@ namespace DAL
 					logTable.Source = method.Name;
 
 					// Write the log record.
-					logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+					logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 				}
 
 				// Create a DataReader and get records.
@@ -903,7 +903,7 @@ namespace DAL
 				logTable.Source = method.Name;
 
 				// Write the log record.
-				logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+				logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 	
 			}
 			finally
@@ -983,7 +983,7 @@ namespace DAL
 					logTable.Source = method.Name;
 
 					// Write the log record.
-					logTable.LogMessage(logTable.Source, "", 4, logTable.Message);
+					logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.DEBUG, logTable.Message);
 				}
 
 				// Create a DataReader and get records.
@@ -1011,7 +1011,7 @@ namespace DAL
 				logTable.Source = method.Name;
 
 				// Write the log record.
-				logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+				logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
 	
 			}
 			finally
@@ -1079,7 +1079,7 @@ namespace DAL
                     logTable.Source = method.Name;
 
                     // Write the log record.
-                    logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+                    logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
                 }
             }
             catch (Exception e)
@@ -1092,7 +1092,7 @@ namespace DAL
                 logTable.Source = method.Name;
 
                 // Write the log record.
-                logTable.LogMessage(logTable.Source, "", 1, logTable.Message);
+                logTable.LogMessage(logTable.Source, "", (int)Constants.StatusType.ERROR, logTable.Message);
             }
             finally
             {

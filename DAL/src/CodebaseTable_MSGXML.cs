@@ -68,7 +68,7 @@ namespace DAL
                         logObj.Message = msg;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         logObj.Source = m.Name;
-                        logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                        logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                         m = null;
                     }
                     command.ExecuteNonQuery();
@@ -95,7 +95,7 @@ namespace DAL
                     logObj.Message = "Table Connection not open.  Table not created.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     logObj.Source = m.Name;
-                    logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                    logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                     m = null;
 
                 }
@@ -105,7 +105,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
             }
             finally
@@ -164,7 +164,7 @@ namespace DAL
                         logObj.Message = "Table Reindexed.";
                         MethodBase m = MethodBase.GetCurrentMethod();
                         logObj.Source = m.Name;
-                        logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                        logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                         m = null;
                     }
 
@@ -175,7 +175,7 @@ namespace DAL
                     logObj.Message = "Unable to rebuild index.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     logObj.Source = m.Name;
-                    logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                    logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
 
                 }
             }
@@ -185,7 +185,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
                  
             }
@@ -254,7 +254,7 @@ namespace DAL
                             logObj.Message = msg;
                             MethodBase m = MethodBase.GetCurrentMethod();
                             logObj.Source = m.Name;
-                            logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                            logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                             m = null;
                         }
                         command.ExecuteNonQuery();
@@ -270,7 +270,7 @@ namespace DAL
                     logObj.Message = "Unable to insert Record.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     logObj.Source = m.Name;
-                    logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                    logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                     m = null;
                 }
             }
@@ -281,7 +281,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
                 return false;
             }
@@ -327,7 +327,7 @@ namespace DAL
                         logObj.Message = msg;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         logObj.Source = m.Name;
-                        logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                        logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                         m = null;
                     }
                     command.ExecuteNonQuery();
@@ -355,7 +355,7 @@ namespace DAL
                     logObj.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     logObj.Source = m.Name;
-                    logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                    logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
 
                 }
             }
@@ -366,7 +366,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
             }
             finally
@@ -430,7 +430,7 @@ namespace DAL
                     logObj.Message = msg;
                     MethodBase m = MethodBase.GetCurrentMethod();
                     logObj.Source = m.Name;
-                    logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                    logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                     m = null;
                 }
 
@@ -453,7 +453,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
             }
             finally
@@ -499,7 +499,7 @@ namespace DAL
                     logObj.Message = "Unable to pack table.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     logObj.Source = m.Name;
-                    logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                    logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                     m = null;
                 }
             }
@@ -510,7 +510,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
             }
             finally
@@ -602,7 +602,7 @@ namespace DAL
                         logObj.Message = msg;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         logObj.Source = m.Name;
-                        logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                        logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                         m = null;
                         logObj = null;
                     }
@@ -627,7 +627,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
 
                 connection.Close();
@@ -733,7 +733,7 @@ namespace DAL
                     logObj.Message = msg;
                     MethodBase m = MethodBase.GetCurrentMethod();
                     logObj.Source = m.Name;
-                    logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                    logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                     m = null;
                     logObj = null;
                 }
@@ -759,7 +759,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
                 logObj = null;
             }
@@ -853,7 +853,7 @@ namespace DAL
                         logObj.Message = msg;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         logObj.Source = m.Name;
-                        logObj.LogMessage(logObj.Source, "", 4, logObj.Message);
+                        logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.DEBUG, logObj.Message);
                         m = null;
                         logObj = null;
                     }
@@ -871,7 +871,7 @@ namespace DAL
                 logObj.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 logObj.Source = m.Name;
-                logObj.LogMessage(logObj.Source, "", 1, logObj.Message);
+                logObj.LogMessage(logObj.Source, "", (int)Constants.StatusType.ERROR, logObj.Message);
                 m = null;
                 if (t != null)
                 {

@@ -160,7 +160,7 @@ namespace DAL
                         log.Message = message;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         log.Source = m.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         m = null;
                     }
                     // Process command.
@@ -187,7 +187,7 @@ namespace DAL
                     log.Message = "Table Connection not open.  Table not created.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     log.Source = m.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     m = null;
                 }
             }
@@ -196,7 +196,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 log.Source = m.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 m = null;
             }
             finally
@@ -260,7 +260,7 @@ namespace DAL
                         log.Message = "Table Reindexed.";
                         MethodBase m = MethodBase.GetCurrentMethod();
                         log.Source = m.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         m = null;
                     } 
                 }
@@ -269,7 +269,7 @@ namespace DAL
                     log.Message = "Unable to rebuild index.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     log.Source = m.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     m = null;
                 }
             }
@@ -278,7 +278,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 log.Source = m.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 m = null;
             }
             finally
@@ -341,7 +341,7 @@ namespace DAL
                         log.Message = message;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         log.Source = m.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         m = null;
                     }
                     // Process command.
@@ -352,7 +352,7 @@ namespace DAL
                     log.Message = "Unable to insert Record.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     log.Source = m.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     m = null;
                 }
             }
@@ -361,7 +361,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 log.Source = m.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 m = null;
             }
             finally
@@ -414,7 +414,7 @@ namespace DAL
                         log.Message = message;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         log.Source = m.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         m = null;
                     }
                     // Process command.
@@ -441,7 +441,7 @@ namespace DAL
                     log.Message = "Unable to delete records.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     log.Source = m.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     m = null;
                 }
             }
@@ -450,7 +450,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 log.Source = m.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 m = null;
             }
             finally
@@ -507,7 +507,7 @@ namespace DAL
                         log.Message = message;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         log.Source = m.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         m = null;
                     }
                     // Process command.
@@ -520,7 +520,7 @@ namespace DAL
                     log.Message = "Unable to insert Record.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     log.Source = m.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     m = null;
                 }
             }
@@ -529,7 +529,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 log.Source = m.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 m = null;
             }
             finally
@@ -599,7 +599,7 @@ namespace DAL
                         log.Message = message;
                         MethodBase m = MethodBase.GetCurrentMethod();
                         log.Source = m.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         m = null;
                     }
 
@@ -620,7 +620,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 log.Source = m.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 m = null;
             }
             finally
@@ -668,7 +668,7 @@ namespace DAL
                     log.Message = "Unable to pack table.  Connection is not open.";
                     MethodBase m = MethodBase.GetCurrentMethod();
                     log.Source = m.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     m = null;
                 }
             }
@@ -677,7 +677,7 @@ namespace DAL
                 log.Message = ex.Message;
                 MethodBase m = MethodBase.GetCurrentMethod();
                 log.Source = m.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 m = null;
             }
             finally

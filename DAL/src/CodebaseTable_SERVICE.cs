@@ -120,7 +120,7 @@ namespace DAL
                         log.Message = sErrorMessage;
                         MethodBase methodBase = MethodBase.GetCurrentMethod();
                         log.Source = methodBase.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         methodBase = null;
                     }
 
@@ -153,7 +153,7 @@ namespace DAL
                     log.Message = "Table Connection State not open.  Table not created.";
                     MethodBase methodBase = MethodBase.GetCurrentMethod();
                     log.Source = methodBase.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     methodBase = null;
                 }
             }
@@ -162,7 +162,7 @@ namespace DAL
                 log.Message = exception.Message;
                 MethodBase methodBase = MethodBase.GetCurrentMethod();
                 log.Source = methodBase.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 methodBase = null;
             }
             finally
@@ -216,7 +216,7 @@ namespace DAL
                         log.Message = "Table Reindexed.";
                         MethodBase methodBase = MethodBase.GetCurrentMethod();
                         log.Source = methodBase.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         methodBase = null;
                     }
                 }
@@ -225,7 +225,7 @@ namespace DAL
                     log.Message = "Unable to rebuild index.  Connection is not open.";
                     MethodBase methodBase = MethodBase.GetCurrentMethod();
                     log.Source = methodBase.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     methodBase = null;
                 }
             }
@@ -234,7 +234,7 @@ namespace DAL
                 log.Message = exception.Message;
                 MethodBase methodBase = MethodBase.GetCurrentMethod();
                 log.Source = methodBase.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 methodBase = null;
             }
             finally
@@ -296,7 +296,7 @@ namespace DAL
                         log.Message = sErrorMessage;
                         MethodBase methodBase = MethodBase.GetCurrentMethod();
                         log.Source = methodBase.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         methodBase = null;
                     }
 
@@ -325,7 +325,7 @@ namespace DAL
                         log.Message = sErrorMessage;
                         MethodBase methodBase = MethodBase.GetCurrentMethod();
                         log.Source = methodBase.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         methodBase = null;
                     }
 
@@ -356,7 +356,7 @@ namespace DAL
                         log.Message = sErrorMessage;
                         MethodBase methodBase = MethodBase.GetCurrentMethod();
                         log.Source = methodBase.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         methodBase = null;
                     }
 
@@ -383,7 +383,7 @@ namespace DAL
                         log.Message = sErrorMessage;
                         MethodBase methodBase = MethodBase.GetCurrentMethod();
                         log.Source = methodBase.Name;
-                        log.LogMessage(log.Source, "", 4, log.Message);
+                        log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                         methodBase = null;
                     }
 
@@ -394,7 +394,7 @@ namespace DAL
                     log.Message = "Unable to insert Record.  Connection is not open.";
                     MethodBase methodBase = MethodBase.GetCurrentMethod();
                     log.Source = methodBase.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     methodBase = null;
                 }
             }
@@ -403,7 +403,7 @@ namespace DAL
                 log.Message = exception.Message;
                 MethodBase methodBase = MethodBase.GetCurrentMethod();
                 log.Source = methodBase.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 methodBase = null;
             }
             finally
@@ -469,7 +469,7 @@ namespace DAL
                     log.Message = sErrorMessage;
                     MethodBase methodBase = MethodBase.GetCurrentMethod();
                     log.Source = methodBase.Name;
-                    log.LogMessage(log.Source, "", 4, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.DEBUG, log.Message);
                     methodBase = null;
                 }
 
@@ -491,7 +491,7 @@ namespace DAL
                 log.Message = exception.Message;
                 MethodBase methodBase = MethodBase.GetCurrentMethod();
                 log.Source = methodBase.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 methodBase = null;
             }
             finally
@@ -532,7 +532,7 @@ namespace DAL
                     log.Message = "Unable to pack table.  Connection is not open.";
                     MethodBase methodBase = MethodBase.GetCurrentMethod();
                     log.Source = methodBase.Name;
-                    log.LogMessage(log.Source, "", 1, log.Message);
+                    log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                     methodBase = null;
                 }
             }
@@ -541,7 +541,7 @@ namespace DAL
                 log.Message = exception.Message;
                 MethodBase methodBase = MethodBase.GetCurrentMethod();
                 log.Source = methodBase.Name;
-                log.LogMessage(log.Source, "", 1, log.Message);
+                log.LogMessage(log.Source, "", (int)Constants.StatusType.ERROR, log.Message);
                 methodBase = null;
             }
             finally

@@ -51,7 +51,7 @@ static class DalExample
             Console.WriteLine("Messages older than 90 days: " + msg.SelectMDTableRecordForCleanup_MSG(connection, command, "90").Rows.Count
                 + "; removed: " + msg.DeleteMDTableRecordForCleanup_MSG(connection, command, msg, true, 90));
             CodebaseTable_LOG log = new CodebaseTable_LOG();
-            log.LogMessage("DalExample", "", 4, "Example run");
+            log.LogMessage("DalExample", "", (int)Constants.StatusType.DEBUG, "Example run");
             Console.WriteLine("Log rows: " + log.SelectTableRecord_LOG(connection, command, "").Rows.Count
                 + "; older than 30 days removed: " + log.DeleteMDTableRecord_LOG(connection, command, "30", true)
                 + "; left: " + log.SelectTableRecord_LOG(connection, command, "").Rows.Count);
