@@ -1119,7 +1119,7 @@ namespace ExpressDialer
             this.btnDefaultDB.TabIndex = 2;
             this.btnDefaultDB.Text = "Defaults";
             this.btnDefaultDB.UseVisualStyleBackColor = false;
-            this.btnDefaultDB.Click += new System.EventHandler(this.button1_Click);
+            this.btnDefaultDB.Click += new System.EventHandler(this.btnDefaultDB_Click);
             // 
             // groupBox2
             // 

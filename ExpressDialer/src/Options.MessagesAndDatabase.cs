@@ -317,7 +317,7 @@ namespace ExpressDialer
         /// <summary>
         /// Restores the hold-day defaults, 90 and 7, which lie within the limits checked above.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnDefaultDB_Click(object sender, EventArgs e)
         {
             this.txtdthMM.Text = "90";
             this.txtdthLM.Text = "7";
