@@ -39,7 +39,7 @@ namespace ExpressDialer
         private Button btnNext;
         private TextBox txtStatus;
         private Button btnPrintMessage;
-        private Button button1;
+        private Button btnExit;
         private Panel panel1;
 
 
@@ -208,7 +208,7 @@ namespace ExpressDialer
         /// <summary>
         /// Close the form
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnExit_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -749,7 +749,7 @@ namespace ExpressDialer
         /// <summary>
         /// [Alt][E] Sets Exit for this view dialog
         /// </summary>
-        private void button1_KeyDown(object sender, KeyEventArgs e)
+        private void btnExit_KeyDown(object sender, KeyEventArgs e)
         {
             //if the form has focus and the user hits Alt + E to exit
             if (e.Alt && e.KeyCode == Keys.E)
@@ -864,7 +864,7 @@ namespace ExpressDialer
             this.btnNext = new Button();
             this.txtStatus = new TextBox();
             this.btnPrintMessage = new Button();
-            this.button1 = new Button();
+            this.btnExit = new Button();
             this.panel1 = new Panel();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -924,22 +924,22 @@ namespace ExpressDialer
             this.btnPrintMessage.UseVisualStyleBackColor = true;
             this.btnPrintMessage.Click += new EventHandler(this.btnPrintMessage_Click);
             // 
-            // button1
+            // btnExit
             // 
-            this.button1.BackColor = Color.FromArgb(211, 190, 97);
-            this.button1.Location = new Point(631, 16);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(95, 24);
-            this.button1.TabIndex = 7;
-            this.button1.Text = "&Exit";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new EventHandler(this.button1_Click);
-            this.button1.KeyDown += new KeyEventHandler(this.button1_KeyDown);
+            this.btnExit.BackColor = Color.FromArgb(211, 190, 97);
+            this.btnExit.Location = new Point(631, 16);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new Size(95, 24);
+            this.btnExit.TabIndex = 7;
+            this.btnExit.Text = "&Exit";
+            this.btnExit.UseVisualStyleBackColor = false;
+            this.btnExit.Click += new EventHandler(this.btnExit_Click);
+            this.btnExit.KeyDown += new KeyEventHandler(this.btnExit_KeyDown);
             // 
             // panel1
             // 
             this.panel1.Controls.Add(this.btnPrintMessage);
-            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.btnExit);
             this.panel1.Controls.Add(this.btnNext);
             this.panel1.Controls.Add(this.btnBack);
             this.panel1.Controls.Add(this.txtStatus);
