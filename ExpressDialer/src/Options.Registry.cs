@@ -17,50 +17,50 @@ namespace ExpressDialer
         /// </summary>
         private void ReadRegistryHost(String path)
         {
-            RegistryKey delitem = null;
+            RegistryKey registryKey = null;
             try
             {
                 // OpenSubKey returns null when the key is absent. The first GetValue then throws,
                 // the empty catch absorbs it, and every host field keeps its designer value.
-                delitem = Registry.CurrentUser.OpenSubKey(path);
+                registryKey = Registry.CurrentUser.OpenSubKey(path);
                 //HOST SETTINGS
-                if (delitem.GetValue("ADDRESS") != null && !delitem.GetValue("ADDRESS").ToString().Equals(""))
+                if (registryKey.GetValue("ADDRESS") != null && !registryKey.GetValue("ADDRESS").ToString().Equals(""))
                 {
-                    txtMNAPIHost.Text = (String)delitem.GetValue("ADDRESS");
+                    txtMNAPIHost.Text = (String)registryKey.GetValue("ADDRESS");
                 }
 
-                if (delitem.GetValue("PORT") != null && !delitem.GetValue("PORT").ToString().Equals(""))
+                if (registryKey.GetValue("PORT") != null && !registryKey.GetValue("PORT").ToString().Equals(""))
                 {
                     // The value goes through an int before display, so a non-numeric PORT throws.
                     // The catch then ends the read, and the values below it stay unread.
-                    int numPort = Convert.ToInt32(delitem.GetValue("PORT"));
+                    int numPort = Convert.ToInt32(registryKey.GetValue("PORT"));
                     txtHostPort.Text = Convert.ToString(numPort);
                 }
 
-                if (delitem.GetValue("TIMEOUT") != null && !delitem.GetValue("TIMEOUT").ToString().Equals(""))
+                if (registryKey.GetValue("TIMEOUT") != null && !registryKey.GetValue("TIMEOUT").ToString().Equals(""))
                 {
-                    int timeout = Convert.ToInt32(delitem.GetValue("TIMEOUT"));
+                    int timeout = Convert.ToInt32(registryKey.GetValue("TIMEOUT"));
                     txtTimeout.Text = Convert.ToString(timeout);
                 }
 
-                if (delitem.GetValue("POLLTIME") != null && !delitem.GetValue("POLLTIME").ToString().Equals(""))
+                if (registryKey.GetValue("POLLTIME") != null && !registryKey.GetValue("POLLTIME").ToString().Equals(""))
                 {
-                    txtTimeDelay.Text = delitem.GetValue("POLLTIME").ToString();
+                    txtTimeDelay.Text = registryKey.GetValue("POLLTIME").ToString();
                 }
 
-                if (delitem.GetValue("MSGCOUNT") != null && !delitem.GetValue("MSGCOUNT").ToString().Equals(""))
+                if (registryKey.GetValue("MSGCOUNT") != null && !registryKey.GetValue("MSGCOUNT").ToString().Equals(""))
                 {
-                    int msgCount = Convert.ToInt32(delitem.GetValue("MSGCOUNT"));
+                    int msgCount = Convert.ToInt32(registryKey.GetValue("MSGCOUNT"));
                     txtMessageCount.Text = Convert.ToString(msgCount);
                 }
 
                 // A missing TIMEZONE leaves the combo box unchanged. Only an empty stored string
                 // falls back to "Central".
-                if (delitem.GetValue("TIMEZONE") != null)
+                if (registryKey.GetValue("TIMEZONE") != null)
                 {
-                    if (!delitem.GetValue("TIMEZONE").Equals(""))
+                    if (!registryKey.GetValue("TIMEZONE").Equals(""))
                     {
-                        combobTimeZone.Text = (String)delitem.GetValue("TIMEZONE");
+                        combobTimeZone.Text = (String)registryKey.GetValue("TIMEZONE");
                     }
                     else
                     {
@@ -70,15 +70,15 @@ namespace ExpressDialer
 
                 // This fills txtBeginHour with the raw number. Whenever it runs, the next block
                 // also runs and overwrites it with the formatted 12-hour value.
-                if (delitem.GetValue("BLACKOUTBEGIN") != null && !delitem.GetValue("BLACKOUTBEGIN").ToString().Equals(""))
+                if (registryKey.GetValue("BLACKOUTBEGIN") != null && !registryKey.GetValue("BLACKOUTBEGIN").ToString().Equals(""))
                 {
-                    int regValueBegin = Convert.ToInt32(delitem.GetValue("BLACKOUTBEGIN"));
+                    int regValueBegin = Convert.ToInt32(registryKey.GetValue("BLACKOUTBEGIN"));
                     txtBeginHour.Text = Convert.ToString(regValueBegin);
                 }
 
-                if (delitem.GetValue("BLACKOUTBEGIN") != null && !delitem.GetValue("BLACKOUTBEGIN").ToString().Equals(""))
+                if (registryKey.GetValue("BLACKOUTBEGIN") != null && !registryKey.GetValue("BLACKOUTBEGIN").ToString().Equals(""))
                 {
-                    int regValue = Convert.ToInt32(delitem.GetValue("BLACKOUTBEGIN"));
+                    int regValue = Convert.ToInt32(registryKey.GetValue("BLACKOUTBEGIN"));
                     // BLACKOUTBEGIN is stored as a 24-hour HHMM integer. For example, 1730 gives
                     // hour 17 and minutes 30, and the dialog shows "05", "30" with PM checked.
                     int hour = regValue / 100;
@@ -114,11 +114,11 @@ namespace ExpressDialer
                         txtBeginMin.Text = Convert.ToString(minutes);
                     }
                 }
-                if (delitem.GetValue("BLACKOUTEND") != null && !delitem.GetValue("BLACKOUTEND").ToString().Equals(""))
+                if (registryKey.GetValue("BLACKOUTEND") != null && !registryKey.GetValue("BLACKOUTEND").ToString().Equals(""))
                 {
                     // Same HHMM layout as the begin time. For example, 800 gives hour 8 and
                     // minutes 0, shown as "08", "00" with AM checked.
-                    int regValue = Convert.ToInt32(delitem.GetValue("BLACKOUTEND"));
+                    int regValue = Convert.ToInt32(registryKey.GetValue("BLACKOUTEND"));
                     int hour = regValue / 100;
                     int minutes = regValue - (100 * hour);
                     if (hour == 12)
@@ -150,35 +150,35 @@ namespace ExpressDialer
                     }
 
                 }
-                if (delitem.GetValue("USECLIENT") != null && !delitem.GetValue("USECLIENT").ToString().Equals(""))
+                if (registryKey.GetValue("USECLIENT") != null && !registryKey.GetValue("USECLIENT").ToString().Equals(""))
                 {
-                    int useClient = Convert.ToInt32(delitem.GetValue("USECLIENT"));
+                    int useClient = Convert.ToInt32(registryKey.GetValue("USECLIENT"));
                     chkUserClient.Checked = Convert.ToBoolean(useClient);
                 }
-                if (delitem.GetValue("AUTOSTARTCLIENT") != null && !delitem.GetValue("AUTOSTARTCLIENT").ToString().Equals(""))
+                if (registryKey.GetValue("AUTOSTARTCLIENT") != null && !registryKey.GetValue("AUTOSTARTCLIENT").ToString().Equals(""))
                 {
-                    int useAutoStart = Convert.ToInt32(delitem.GetValue("AUTOSTARTCLIENT"));
+                    int useAutoStart = Convert.ToInt32(registryKey.GetValue("AUTOSTARTCLIENT"));
                     chkAutomatic.Checked = Convert.ToBoolean(useAutoStart);
                 }
 
-                if (delitem.GetValue("MONITORPORT") != null && !delitem.GetValue("MONITORPORT").ToString().Equals(""))
+                if (registryKey.GetValue("MONITORPORT") != null && !registryKey.GetValue("MONITORPORT").ToString().Equals(""))
                 {
-                    int monitorPort = Convert.ToInt32(delitem.GetValue("MONITORPORT"));
+                    int monitorPort = Convert.ToInt32(registryKey.GetValue("MONITORPORT"));
                     txtMonitor.Text = Convert.ToString(monitorPort);
                 }
                 // ADDRESS is read again here without the empty check, so a stored empty string
                 // clears the host text box.
-                if (delitem.GetValue("ADDRESS") != null)
+                if (registryKey.GetValue("ADDRESS") != null)
                 {
-                    txtMNAPIHost.Text = delitem.GetValue("ADDRESS").ToString();
+                    txtMNAPIHost.Text = registryKey.GetValue("ADDRESS").ToString();
                 }
-                if (delitem.GetValue("EAPIADDRESS") != null)
+                if (registryKey.GetValue("EAPIADDRESS") != null)
                 {
-                    txtEAPIHost.Text = delitem.GetValue("EAPIADDRESS").ToString();
+                    txtEAPIHost.Text = registryKey.GetValue("EAPIADDRESS").ToString();
                 }
             }
             catch (Exception ex) { }
-            finally { if (delitem != null) delitem.Close(); }
+            finally { if (registryKey != null) registryKey.Close(); }
         }
 
         /// <summary>
@@ -188,14 +188,14 @@ namespace ExpressDialer
         private void ReadRegistryMNAPI(String path)
         {
 
-            RegistryKey delitem = Registry.CurrentUser.OpenSubKey(path);
-            txtAccountId.Text = delitem.GetValue("ACCOUNTID").ToString();
-            txtAccountUserId.Text = (String)delitem.GetValue("USERID");
+            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(path);
+            txtAccountId.Text = registryKey.GetValue("ACCOUNTID").ToString();
+            txtAccountUserId.Text = (String)registryKey.GetValue("USERID");
             // The stored password is encrypted. The decrypted text fills both the password box and
             // the confirm box, so the match check on Apply passes when nothing is edited.
-            txtAccountPassword.Text = Tools.PasswordDecrypt((String)delitem.GetValue("PASSWORD"));
-            txtConfirmPassword.Text = Tools.PasswordDecrypt((String)delitem.GetValue("PASSWORD"));
-            delitem.Close();
+            txtAccountPassword.Text = Tools.PasswordDecrypt((String)registryKey.GetValue("PASSWORD"));
+            txtConfirmPassword.Text = Tools.PasswordDecrypt((String)registryKey.GetValue("PASSWORD"));
+            registryKey.Close();
 
 
         }
