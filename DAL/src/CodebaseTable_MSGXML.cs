@@ -570,7 +570,9 @@ namespace DAL
                 string temp = string.Empty;
                 IList<string> result = SplitIntoChunks(record.Xml, Constants.MSG_XML_FIELD_SIZE_XML);
 
-               
+                // One transaction covers every chunk of the message; it is committed after the
+                // last insert.
+                t = connection.BeginTransaction(IsolationLevel.ReadCommitted);
 
                 for (int index = 0; index < result.Count; index++)
                 {
@@ -578,12 +580,6 @@ namespace DAL
                     OleDbCommand temp_command = new OleDbCommand();
                     temp_command.Connection = connection;
 
-                     // One transaction begins with the first chunk and is committed after the
-                     // last insert, so it covers the whole message.
-                     if (t == null)
-                     {
-                         t = connection.BeginTransaction(IsolationLevel.ReadCommitted);
-                     }
                      temp_command.Transaction = t;
 
                     temp_command.CommandText = sqlString.ToString();
@@ -607,13 +603,10 @@ namespace DAL
                         logObj = null;
                     }
                     temp_command.ExecuteNonQuery();
-                    if (index == result.Count - 1)
-                    {
-                        t.Commit();
-                    }
                     temp_command.Parameters.Clear();
                     temp_command = null;
                 }
+                t.Commit();
 
              
 
