@@ -514,9 +514,6 @@ namespace DAL
                 {
                     codebaseDataTable.Load(codebaseReader);
                 }
-
-                codebaseReader.Close();
-                codebaseReader = null;
             }
             catch (Exception ex)
             {

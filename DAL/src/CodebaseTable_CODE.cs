@@ -727,9 +727,7 @@ namespace DAL
                     dt.Load(rdr);
 
                 }
-                // The reader is closed here, and in the finally block if loading throws.
-                rdr.Close();
-                rdr = null;
+                // The reader is closed in the finally block, also when loading throws.
             }
 
 
