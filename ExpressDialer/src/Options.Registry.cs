@@ -201,8 +201,8 @@ namespace ExpressDialer
         }
 
         /// <summary>
-        /// Each subkey under the path is one member's credentials. A grid row is added only when
-        /// the fourth recognised value is read, and only then.
+        /// Each subkey under the path is one member's credentials. A grid row is added once its
+        /// four recognised values are read.
         /// </summary>
         private void ReadRegistryEAPIGrid(String path)
         {
@@ -241,17 +241,17 @@ namespace ExpressDialer
                                 memberflag = (String)keyGrid.GetValue("ISDEFAULT");
                                 i = i + 1;
                             }
-                            if (i == 4)
+                        }
+                        if (i == 4)
+                        {
+                            // Subkeys whose member code equals either placeholder literal are
+                            // not listed.
+                            if ((txtMCode.Text.Trim() != "MEMBERCODE") && (txtMCode.Text.Trim() != "99-9999MM"))
                             {
-                                // Subkeys whose member code equals either placeholder literal are
-                                // not listed.
-                                if ((txtMCode.Text.Trim() != "MEMBERCODE") && (txtMCode.Text.Trim() != "99-9999MM"))
-                                {
-                                    // Column 2 holds the clear password. Column 3 is only the
-                                    // fixed mask that is displayed.
-                                    string[] row = { txtMCode.Text.Trim(), txtUser_Id.Text.Trim(), txtPassW.Text.Trim(), "************", memberflag.ToString() };
-                                    grdvMember.Rows.Add(row);
-                                }
+                                // Column 2 holds the clear password. Column 3 is only the
+                                // fixed mask that is displayed.
+                                string[] row = { txtMCode.Text.Trim(), txtUser_Id.Text.Trim(), txtPassW.Text.Trim(), "************", memberflag.ToString() };
+                                grdvMember.Rows.Add(row);
                             }
                         }
                         // The counter is reset per subkey so counts do not carry from one member
@@ -450,10 +450,10 @@ namespace ExpressDialer
                 {
                     string error = string.Empty;
                     // Values above the Int16 range throw OverflowException, which is not caught
-                    // here. Non-numeric text is ignored and saves 0 copies. Zero is rejected with
-                    // an error.
+                    // here. Non-numeric text is ignored and saves 0 copies. Zero or a negative
+                    // count is rejected with an error.
                     copies = Convert.ToInt16(txtCopies.Text);
-                    if (copies == 0)
+                    if (copies <= 0)
                     {
                         error = "Please enter copies between 1 and 99.";
                         this.errorProvider1.SetError(txtCopies, error);

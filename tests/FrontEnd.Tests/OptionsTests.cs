@@ -78,6 +78,8 @@ namespace FrontEnd.Tests
                 Assert.Equal("True", TempInstall.Get(@"\ACCOUNT\EAPIACCOUNT\33-4444BB", "ISDEFAULT"));
                 Assert.Equal("11-2222AA", TempInstall.Get(@"\ACCOUNT\EAPIACCOUNT", "MainMemberCode"));
                 Assert.Equal(new[] { "default", "11-2222AA", "33-4444BB" }, Codes(install));
+                // A member key may hold more values than the four the grid shows.
+                TempInstall.Set(@"\ACCOUNT\EAPIACCOUNT\33-4444BB", "URLENCPWD", "x");
 
                 using (Options form = Open())
                 {
@@ -186,6 +188,8 @@ namespace FrontEnd.Tests
                     Assert.True(Ui.Get<CheckBox>(form, "chkAudible").Checked);
                     Text(form, "txtCopies", "3");
                     Ui.Get<CheckBox>(form, "chkVisual").Checked = false;
+                    Ui.Click(form, "btnSavePrinter");
+                    Text(form, "txtCopies", "-5");
                     Ui.Click(form, "btnSavePrinter");
 
                     Tab(form, "tabEnclosureCard");
