@@ -112,6 +112,7 @@ namespace ExpressDialer
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
                 if (dtMsgXML != null)
@@ -429,8 +430,9 @@ namespace ExpressDialer
                                 {
                                     // The paper name from the registry is matched
                                     // case-insensitively against the printer's trays, and the
-                                    // first match becomes the page's paper source.
-                                    if (ps.SourceName.ToUpper() == regKey.GetValue(DAL.MDRegistryPath.REGISTRY_PRINTERS_PAPER).ToString().ToUpper())
+                                    // first match becomes the page's paper source. A printer with
+                                    // no saved settings matches none.
+                                    if (ps.SourceName.ToUpper() == Convert.ToString(regKey?.GetValue(DAL.MDRegistryPath.REGISTRY_PRINTERS_PAPER)).ToUpper())
                                     {
                                         //Set the print document to use this paper source
                                         pd.DefaultPageSettings.PaperSource = ps;
@@ -442,7 +444,7 @@ namespace ExpressDialer
                                 // falls back to DEFAULT_PRINTER_COPIES. A value that is not a
                                 // whole number from -32768 to 32767 makes Int16.Parse throw, and
                                 // the print is skipped.
-                                if (regKey.GetValue(DAL.MDRegistryPath.REGISTRY_PRINTERS_COPIES) != null)
+                                if (regKey?.GetValue(DAL.MDRegistryPath.REGISTRY_PRINTERS_COPIES) != null)
                                 {
                                     if (!regKey.GetValue(DAL.MDRegistryPath.REGISTRY_PRINTERS_COPIES).ToString().Equals(""))
                                     {
@@ -462,6 +464,7 @@ namespace ExpressDialer
                         }
                         catch (Exception ex)
                         {
+                            return;
                         }
                         finally
                         {
@@ -474,9 +477,8 @@ namespace ExpressDialer
                         }
                     }
 
-                    // This is reached even when the printer step above failed, because that
-                    // failure is caught inside it. Only an error in loading, transforming or
-                    // rendering skips the printed flag.
+                    // An error in loading, transforming, rendering or printing skips the printed
+                    // flag.
                     _msg.Printed = true;
                     setPrintedMSG(_msg);
                 }
@@ -820,9 +822,8 @@ namespace ExpressDialer
             }
             catch (Exception ex)
             {
-                // Only this update logs its failure; the reads elsewhere in the form fail
-                // silently.
-                WriteDialerLog("ViewX - Could not update individual message from MSG table to set viewed true: " + ex.Message.ToString(), false);
+                // Only this update logs its failure; the reads elsewhere in the form log none.
+                WriteDialerLog("ViewX - Could not update individual message from MSG table to set viewed true: " + ex.Message.ToString(), true);
             }
 
             return result;
@@ -836,8 +837,7 @@ namespace ExpressDialer
         {
             string logDir = DAL.MDRegistry.GetMDRunningDirectory() + "\\" + DAL.Constants.DIALERLOGFILENAME;
             string logEntry = System.DateTime.Now.ToString() + " | " + logLineEntry;
-            // With appendToLog false the file is replaced, so the only call here leaves just its
-            // own line in the log.
+            // With appendToLog false the file is replaced; the call here appends its line.
             StreamWriter w = new StreamWriter(logDir, appendToLog);
 
             w.WriteLine(logEntry);

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DAL;
@@ -108,6 +109,46 @@ namespace FrontEnd.Tests
                     Assert.Contains("Recipient 11", page);
                     Assert.True((bool)Row(install, 11)["PRINTED"]);
                 }
+            }
+        }
+
+        [Fact]
+        public void PrintsOnANetworkPrinterWithoutSavedSettings()
+        {
+            using (TempInstall install = new TempInstall(true))
+            {
+                Messages(install);
+                using (OleDbConnection connection = install.Open())
+                using (OleDbCommand command = new OleDbCommand { Connection = connection })
+                {
+                    new CodebaseTable_MSGPRINT().UpdateMDTableRecord_MSG(connection, command, new CodebaseTable_MSGPRINT { Code = "11-2222AA", Type = "GEN", AutoPrint = true, Changable = true, Printer = @"\\server\queue" });
+                }
+                using (Form view = Show(11))
+                {
+                    DateTime start = DateTime.Now;
+                    Ui.Click(view, "btnPrintMessage");
+                    Assert.Contains("Recipient 11", Ui.PrintedText(start));
+                    Assert.True((bool)Row(install, 11)["PRINTED"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void NextWithTheDatabaseUnreachableShowsTheErrorAndKeepsTheLog()
+        {
+            using (TempInstall install = new TempInstall(true))
+            {
+                Messages(install);
+                string log = Path.Combine(MDRegistry.GetMDRunningDirectory(), Constants.DIALERLOGFILENAME);
+                File.WriteAllText(log, "earlier entry" + Environment.NewLine);
+                using (Form view = Show(10))
+                {
+                    TempInstall.Set(@"\DATABASE", "DIRECTORY", Path.Combine(install.Folder, "gone"));
+                    Ui.Click(view, "btnNext");
+                    Assert.StartsWith("Message Cannot be Displayed", Shown(view));
+                }
+                Assert.Contains("earlier entry", File.ReadAllText(log));
+                Assert.Contains("Could not update individual message", File.ReadAllText(log));
             }
         }
 
