@@ -223,7 +223,7 @@ namespace DAL
 
             // Get dialer database path.
             string path = MDRegistry.GetMDDatabaseDirectory();
-            // Create dbf file path string.
+            // Create cdx file path string.
             string file = path + tableName + ".cdx";
             // Make sure there are no parameters.
             command.Parameters.Clear();
