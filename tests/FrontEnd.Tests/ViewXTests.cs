@@ -18,14 +18,14 @@ namespace FrontEnd.Tests
             return "<message><recipient>" + recipient + "</recipient><card>" + string.Concat(Enumerable.Repeat("With love from all of us. ", 12)) + "</card></message>";
         }
 
-        /// <summary>Message 10 (incoming, older) and 11 (outgoing, newer) from member 11-2222AA, whose GEN messages print on PDF.</summary>
-        private static void Messages(TempInstall install)
+        /// <summary>Message 10 (incoming, older) and 11 (outgoing, newer) from member 11-2222AA, whose GEN messages print on the given printer.</summary>
+        private static void Messages(TempInstall install, string printer = "PDF")
         {
             using (OleDbConnection connection = install.Open())
             using (OleDbCommand command = new OleDbCommand { Connection = connection })
             {
                 new CodebaseTable_CODE().InsertMDTableRecord_CODE(connection, command, new CodebaseTable_CODE { Code = "11-2222AA", Service = "CALBETEC", Active = true });
-                new CodebaseTable_MSGPRINT().UpdateMDTableRecord_MSG(connection, command, new CodebaseTable_MSGPRINT { Code = "11-2222AA", Type = "GEN", AutoPrint = true, Changable = true, Printer = "PDF" });
+                new CodebaseTable_MSGPRINT().UpdateMDTableRecord_MSG(connection, command, new CodebaseTable_MSGPRINT { Code = "11-2222AA", Type = "GEN", AutoPrint = true, Changable = true, Printer = printer });
                 // Stored out of date order: 12, the newest and with no XML, first.
                 new CodebaseTable_MSG().InsertMDTableRecord_MSG(connection, command, new CodebaseTable_MSG { MsgID = 12, Type = "GEN", RecvDate = DateTime.Now, Florist = "11-2222AA" });
                 for (int id = 10; id <= 11; id++)
@@ -117,12 +117,7 @@ namespace FrontEnd.Tests
         {
             using (TempInstall install = new TempInstall(true))
             {
-                Messages(install);
-                using (OleDbConnection connection = install.Open())
-                using (OleDbCommand command = new OleDbCommand { Connection = connection })
-                {
-                    new CodebaseTable_MSGPRINT().UpdateMDTableRecord_MSG(connection, command, new CodebaseTable_MSGPRINT { Code = "11-2222AA", Type = "GEN", AutoPrint = true, Changable = true, Printer = @"\\server\queue" });
-                }
+                Messages(install, @"\\server\queue");
                 using (Form view = Show(11))
                 {
                     DateTime start = DateTime.Now;
@@ -147,8 +142,9 @@ namespace FrontEnd.Tests
                     Ui.Click(view, "btnNext");
                     Assert.StartsWith("Message Cannot be Displayed", Shown(view));
                 }
-                Assert.Contains("earlier entry", File.ReadAllText(log));
-                Assert.Contains("Could not update individual message", File.ReadAllText(log));
+                string logged = File.ReadAllText(log);
+                Assert.Contains("earlier entry", logged);
+                Assert.Contains("Could not update individual message", logged);
             }
         }
 
